@@ -1,4 +1,3 @@
-using DeltaCat.Extended.Controls;
 using DeltaCat.Net.Controls;
 using System;
 using System.Drawing;

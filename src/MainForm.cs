@@ -583,17 +583,17 @@ namespace TorneNia
                 }
                 else if (listView_Main.SelectedItems[0].SubItems[5].Text == "西门子S7系列")
                 {
-                    FormS7_ParaConfig formS7Config = new FormS7_ParaConfig(0, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
+                    FormS_ParaConfig formS7Config = new FormS_ParaConfig(0, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
                     formS7Config.ShowDialog();
                 }
                 else if (listView_Main.SelectedItems[0].SubItems[5].Text == "西门子S7系列P")
                 {
-                    FormS7_ParaConfig formS7Config = new FormS7_ParaConfig(1, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
+                    FormS_ParaConfig formS7Config = new FormS_ParaConfig(1, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
                     formS7Config.ShowDialog();
                 }
                 else if (listView_Main.SelectedItems[0].SubItems[5].Text == "西门子S7系列M")
                 {
-                    FormS7_ParaConfig formS7Config = new FormS7_ParaConfig(2, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
+                    FormS_ParaConfig formS7Config = new FormS_ParaConfig(2, listView_Main.SelectedItems[0].SubItems[5].Text, listView_Main.SelectedItems[0].SubItems[7].Text, ipAddress);
                     formS7Config.ShowDialog();
                 }
                 else if (listView_Main.SelectedItems[0].SubItems[5].Text == "以太网协议网关")
