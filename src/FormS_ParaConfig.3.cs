@@ -260,16 +260,16 @@ namespace TorneNia
                                 switch (RQ)
                                 {
                                     case 0:
-                                        comboBox_APAES.SelectedIndex = 0;
+                                        comboBox_StaAES.SelectedIndex = 0;
                                         break;
                                     case 1:
-                                        comboBox_APAES.SelectedIndex = 1;
+                                        comboBox_StaAES.SelectedIndex = 1;
                                         break;
                                     case 2:
-                                        comboBox_APAES.SelectedIndex = 2;
+                                        comboBox_StaAES.SelectedIndex = 2;
                                         break;
                                     case 3:
-                                        comboBox_APAES.SelectedIndex = 3;
+                                        comboBox_StaAES.SelectedIndex = 3;
                                         break;
                                 }
                             }
@@ -364,8 +364,8 @@ namespace TorneNia
                                     }
 
                                     TCPClientList[TCPClientID].LocalNetif = tempdata2[25];
-                                    TCPClientList[TCPClientID].Reserved[1] = tempdata2[26];
-                                    TCPClientList[TCPClientID].Reserved[2] = tempdata2[27];
+                                    TCPClientList[TCPClientID].Reserved[0] = tempdata2[26];
+                                    TCPClientList[TCPClientID].Reserved[1] = tempdata2[27];
 
                                     int j = 0;
                                     int n = 0;
