@@ -19,8 +19,18 @@ namespace TorneNia.Tests
         public readonly string File;
         Process process;
 
+        //搜索是广播：只在只有 lo 的网络命名空间中运行（ip netns exec）
+        public static void RequireLoopbackOnly()
+        {
+            if (System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces().Any(n => n.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback))
+            {
+                throw new InvalidOperationException("tests broadcast: run them inside a network namespace that holds only lo (see README)");
+            }
+        }
+
         public StandIn(string settings = null)
         {
+            RequireLoopbackOnly();
             File = Path.GetTempFileName();
             System.IO.File.Copy(settings ?? Path.Combine(Root, "stubs", "DeviceStandIn", "devices.ini"), File, true);
             Start();
@@ -66,6 +76,7 @@ namespace TorneNia.Tests
         public void Dispose()
         {
             Stop();
+            Ui.CloseAll();
         }
 
         static string FindRoot()
@@ -86,6 +97,7 @@ namespace TorneNia.Tests
 
         static Ui()
         {
+            StandIn.RequireLoopbackOnly();
             //资源读取器按 4.0.0.0 版本请求 System.Resources.Extensions（程序本身由 exe.config 重定向）
             AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
                 e.Name.StartsWith("System.Resources.Extensions,") ? typeof(System.Resources.Extensions.DeserializingResourceReader).Assembly : null;
@@ -167,6 +179,18 @@ namespace TorneNia.Tests
         public static bool NoMessageBox()
         {
             return !OpenForms().Any(f => f.GetType().Name == "MessageBoxForm");
+        }
+
+        //测试结束：关闭仍打开的窗体，后打开的（消息框、对话框）先关
+        public static void CloseAll()
+        {
+            foreach (Form form in OpenForms().Reverse())
+            {
+                try { form.BeginInvoke((Action)(() => { if (form.Modal) form.DialogResult = DialogResult.Cancel; else form.Close(); })); }
+                catch (Exception) { }
+                try { Until(() => !OpenForms().Contains(form), 3000); }
+                catch (TimeoutException) { }
+            }
         }
 
         //关闭窗体（在其所属线程上）
