@@ -387,6 +387,11 @@ namespace TorneNia
                     // goes last. With PLUS_Flag 2 it starts at 11 (Modbus master), then 10 to 3
                     // send TCP clients 7 down to 0, then 2 sends the Modbus map and 1 sends the
                     // basic settings. PLUS_Flag 1 starts at 2, and PLUS_Flag 0 starts at 1.
+                    //定时器
+                    t = new System.Timers.Timer(1000);
+                    t.Elapsed += new System.Timers.ElapsedEventHandler(TheTimeOut_Down);  //到达时间的时候执行事件；
+                    t.AutoReset = false;   //设置是执行一次（false）还是一直执行(true)；
+                    t.Enabled = true;     //是否执行System.Timers.Timer.Elapsed事件； 
                     switch (UdpCommandCnt)
                     {
                         case 2:
@@ -418,11 +423,6 @@ namespace TorneNia
                     // Each sent packet gets exactly one pending receive and a fresh one-shot 1000
                     // ms timer.
                     udp.BeginReceive(new AsyncCallback(ReceiveCallback_Down), null);
-                    //定时器
-                    t = new System.Timers.Timer(1000);
-                    t.Elapsed += new System.Timers.ElapsedEventHandler(TheTimeOut_Down);  //到达时间的时候执行事件；
-                    t.AutoReset = false;   //设置是执行一次（false）还是一直执行(true)；
-                    t.Enabled = true;     //是否执行System.Timers.Timer.Elapsed事件； 
 
                 }
                 else if (buf == 1)

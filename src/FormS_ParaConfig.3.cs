@@ -47,6 +47,7 @@ namespace TorneNia
                             comboBox_AutoPLC.SelectedIndex = ParaConfigData[8];
                             comboBox_AutoHMI.SelectedIndex = ParaConfigData[9];
                             numericUpDown_RetryCnt.Value = ParaConfigData[10];
+                            comboBox_PLCType.SelectedIndex = ParaConfigData[11];
 
                             // Only the value 1 checks the box. Any other byte clears it.
                             if (ParaConfigData[13] == 1)

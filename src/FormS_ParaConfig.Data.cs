@@ -94,12 +94,12 @@ namespace TorneNia
                 UdpCommandCnt = 11;
                 SelectIP = toolStripTextBox_DestIP.Text;
                 IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
-                udp.Send(UpParaConfig_Basic_Command, UpParaConfig_Basic_Command.Length, ipe);
-                udp.BeginReceive(new AsyncCallback(ReceiveCallback_Up), null);
                 t = new System.Timers.Timer(1000);
                 t.Elapsed += new ElapsedEventHandler(TheTimeOut_Up);
                 t.AutoReset = false;
                 t.Enabled = true;
+                udp.Send(UpParaConfig_Basic_Command, UpParaConfig_Basic_Command.Length, ipe);
+                udp.BeginReceive(new AsyncCallback(ReceiveCallback_Up), null);
             }
             catch (Exception)
             {

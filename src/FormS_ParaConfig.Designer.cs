@@ -223,6 +223,7 @@ namespace TorneNia
             // 
             // toolStripTextBox_DestIP
             // 
+            //Mono 按加入工具条时的文字定宽：先给文字，工具条在其项目之后设置
             this.toolStripTextBox_DestIP.Size = new System.Drawing.Size(120, 25);
             this.toolStripTextBox_DestIP.Text = "000.000.000.000";
             this.toolStripTextBox_DestIP.Name = "toolStripTextBox_DestIP";

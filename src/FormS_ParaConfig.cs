@@ -387,6 +387,10 @@ namespace TorneNia
                 if ((UdpCommandCnt > 0) && (Operate_OK == 1) && PLUS_Flag != 0)//持续发送读参数命令
                 {
                     IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
+                    t = new System.Timers.Timer(1000);
+                    t.Elapsed += new ElapsedEventHandler(TheTimeOut_Up);
+                    t.AutoReset = false;
+                    t.Enabled = true;
                     switch (UdpCommandCnt)
                     {
                         case 10://----发送MODBUS到S7映射表读取命令
@@ -433,10 +437,6 @@ namespace TorneNia
                     // Each request re-arms a single receive and a new one-shot one-second timeout.
                     // If no valid reply arrives in time, TheTimeOut_Up fires.
                     udp.BeginReceive(new AsyncCallback(ReceiveCallback_Up), null);
-                    t = new System.Timers.Timer(1000);
-                    t.Elapsed += new ElapsedEventHandler(TheTimeOut_Up);
-                    t.AutoReset = false;
-                    t.Enabled = true;
                 }
                 else if (Operate_OK == 1)
                 {
@@ -485,12 +485,12 @@ namespace TorneNia
                 {
                     UdpCommandCnt = 11;
                     IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
-                    udp.Send(UpParaConfig_Basic_Command, UpParaConfig_Basic_Command.Length, ipe);
-                    udp.BeginReceive(new AsyncCallback(ReceiveCallback_Up), null);
                     t = new System.Timers.Timer(1000);
                     t.Elapsed += new ElapsedEventHandler(TheTimeOut_Up);
                     t.AutoReset = false;
                     t.Enabled = true;
+                    udp.Send(UpParaConfig_Basic_Command, UpParaConfig_Basic_Command.Length, ipe);
+                    udp.BeginReceive(new AsyncCallback(ReceiveCallback_Up), null);
                 }
                 else
                 {

@@ -79,6 +79,8 @@ namespace DeviceStandIn
             {
                 IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
                 byte[] req = search.Receive(ref from);
+                //网络上的设备稍后才应答
+                Thread.Sleep(100);
                 lock (Lock)
                 {
                     foreach (Device dev in Devices.ToArray())

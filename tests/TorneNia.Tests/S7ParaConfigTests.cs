@@ -135,29 +135,27 @@ namespace TorneNia.Tests
         public void ExportAllThenImportAllBringsTheValuesBack()
         {
             string file = Path.Combine(Path.GetTempPath(), "s7all-" + Guid.NewGuid().ToString("N") + ".bin");
-            {
-                FormS_ParaConfig f = Open(main, S7M);
-                Pick(f, "comboBox_StaAES", 2);
-                Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 7; r[1] = 9; });
-                Click(f, "toolStripButton_AllExport");
-                FileAnswer(f, "saveFileDialog_AllExport", file);
-                Assert.Equal("导出配置成功！请妥善保存配置文件。", Ui.Answer());
-                Assert.Equal(6020, new FileInfo(file).Length);
-                Set(f, "textBox_MBPort", "1234");
-                Pick(f, "comboBox_StaAES", 0);
-                Pick(f, "comboBox_APAES", 0);
-                Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 0; r[1] = 0; });
-                Click(f, "toolStripButton_AllImport");
-                Assert.Equal("确定要导入外部配置参数？请确保当前配置已经妥善保存。", Ui.Answer());
-                FileAnswer(f, "openFileDialog_AllImport", file);
-                Assert.Equal("导入的配置文件成功，请点击“下载参数”，下载到模块中！", Ui.Answer());
-                Assert.Equal("502", Text(f, "textBox_MBPort"));
-                Assert.Equal(2, Index(f, "comboBox_StaAES"));
-                Assert.Equal(3, Index(f, "comboBox_APAES"));
-                Assert.Equal(new byte[] { 7, 9 }, (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"));
-                Ui.Close(f);
-                
-            }
+            FormS_ParaConfig f = Open(main, S7M);
+            Pick(f, "comboBox_StaAES", 2);
+            Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 7; r[1] = 9; });
+            Click(f, "toolStripButton_AllExport");
+            FileAnswer(f, "saveFileDialog_AllExport", file);
+            Assert.Equal("导出配置成功！请妥善保存配置文件。", Ui.Answer());
+            Assert.Equal(6020, new FileInfo(file).Length);
+            Set(f, "textBox_MBPort", "1234");
+            Pick(f, "comboBox_PLCType", 3);
+            Pick(f, "comboBox_StaAES", 0);
+            Pick(f, "comboBox_APAES", 0);
+            Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 0; r[1] = 0; });
+            Click(f, "toolStripButton_AllImport");
+            Assert.Equal("确定要导入外部配置参数？请确保当前配置已经妥善保存。", Ui.Answer());
+            FileAnswer(f, "openFileDialog_AllImport", file);
+            Assert.Equal("导入的配置文件成功，请点击“下载参数”，下载到模块中！", Ui.Answer());
+            Assert.Equal(new[] { "502", "S7-300" }, new[] { Text(f, "textBox_MBPort"), Text(f, "comboBox_PLCType") });
+            Assert.Equal(2, Index(f, "comboBox_StaAES"));
+            Assert.Equal(3, Index(f, "comboBox_APAES"));
+            Assert.Equal(new byte[] { 7, 9 }, (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"));
+            Ui.Close(f);
             File.Delete(file);
         }
 
@@ -276,38 +274,35 @@ namespace TorneNia.Tests
         public void ImportsApplyOnlyBlocksWithTheirHeader()
         {
             string file = Path.GetTempFileName();
-            {
-                FormS_ParaConfig f = Open(main, S7P);
-                //映射表文件：长度字节不是 01 4c
-                byte[] map = new byte[392];
-                Array.Copy(new byte[] { 0x00, 0xff, 0x01, 0x88, 0x53, 0x00, 0x53, 0x01, 0, 3, 0, 0, 0, 9, 0x83 }, map, 15);
-                File.WriteAllBytes(file, map);
-                Click(f, "toolStripButton_MBImport");
-                Assert.Equal("确定要导入外部Modbus映射表？请确保当前配置已经妥善保存。", Ui.Answer());
-                FileAnswer(f, "openFileDialog_MBImport", file);
-                Assert.Equal("导入的Modbus映射表配置文件不能识别！", Ui.Answer());
-                Assert.Equal(4u, Ui.Field(f, "ID_Counter"));
-                //Modbus主站文件：命令字节不是 13
-                File.WriteAllBytes(file, new byte[] { 0x00, 0xff, 0x04, 0xd0, 0x53, 0x12, 0x53, 0x01 }.Concat(new byte[1224]).ToArray());
-                Click(f, "toolStripButton_MBMImport");
-                Assert.Equal("确定要导入外部Modbus主站命令表？请确保当前配置已经妥善保存。", Ui.Answer());
-                FileAnswer(f, "openFileDialog_MBMImport", file);
-                Assert.Equal("导入的Modbus主站命令表配置文件不能识别！", Ui.Answer());
-                //全部配置：只有映射表块的头对，只导入映射表
-                byte[] all = new byte[6020];
-                map[3] = 0x4c;
-                Array.Copy(map, 0, all, 332, 392);
-                all[36] = 0x04; all[37] = 0xd2;
-                File.WriteAllBytes(file, all);
-                Click(f, "toolStripButton_AllImport");
-                Ui.Answer();
-                FileAnswer(f, "openFileDialog_AllImport", file);
-                Assert.Equal("导入的配置文件成功，请点击“下载参数”，下载到模块中！", Ui.Answer());
-                Assert.Equal(1u, Ui.Field(f, "ID_Counter"));
-                Assert.Equal("102", Text(f, "textBox_ServerPort"));
-                Ui.Close(f);
-                
-            }
+            FormS_ParaConfig f = Open(main, S7P);
+            //映射表文件：长度字节不是 01 4c
+            byte[] map = new byte[392];
+            Array.Copy(new byte[] { 0x00, 0xff, 0x01, 0x88, 0x53, 0x00, 0x53, 0x01, 0, 3, 0, 0, 0, 9, 0x83 }, map, 15);
+            File.WriteAllBytes(file, map);
+            Click(f, "toolStripButton_MBImport");
+            Assert.Equal("确定要导入外部Modbus映射表？请确保当前配置已经妥善保存。", Ui.Answer());
+            FileAnswer(f, "openFileDialog_MBImport", file);
+            Assert.Equal("导入的Modbus映射表配置文件不能识别！", Ui.Answer());
+            Assert.Equal(4u, Ui.Field(f, "ID_Counter"));
+            //Modbus主站文件：命令字节不是 13
+            File.WriteAllBytes(file, new byte[] { 0x00, 0xff, 0x04, 0xd0, 0x53, 0x12, 0x53, 0x01 }.Concat(new byte[1224]).ToArray());
+            Click(f, "toolStripButton_MBMImport");
+            Assert.Equal("确定要导入外部Modbus主站命令表？请确保当前配置已经妥善保存。", Ui.Answer());
+            FileAnswer(f, "openFileDialog_MBMImport", file);
+            Assert.Equal("导入的Modbus主站命令表配置文件不能识别！", Ui.Answer());
+            //全部配置：只有映射表块的头对，只导入映射表
+            byte[] all = new byte[6020];
+            map[3] = 0x4c;
+            Array.Copy(map, 0, all, 332, 392);
+            all[36] = 0x04; all[37] = 0xd2;
+            File.WriteAllBytes(file, all);
+            Click(f, "toolStripButton_AllImport");
+            Ui.Answer();
+            FileAnswer(f, "openFileDialog_AllImport", file);
+            Assert.Equal("导入的配置文件成功，请点击“下载参数”，下载到模块中！", Ui.Answer());
+            Assert.Equal(1u, Ui.Field(f, "ID_Counter"));
+            Assert.Equal("102", Text(f, "textBox_ServerPort"));
+            Ui.Close(f);
             File.Delete(file);
         }
     }

@@ -51,20 +51,6 @@ namespace TorneNia.Tests
             Ui.Until(() => !Ui.OpenForms().Contains(f), 3000, "window stays");
         }
 
-        //依次关闭；模态对话框刚关时其所有者尚未恢复，关闭被忽略，故重试
-        static void Shut(params Form[] forms)
-        {
-            foreach (Form form in forms)
-            {
-                Ui.Until(() =>
-                {
-                    try { if (Ui.OpenForms().Contains(form)) Ui.Close(form); }
-                    catch (Exception) { }
-                    return !Ui.OpenForms().Contains(form);
-                }, 3000, form.GetType().Name + " stays");
-            }
-        }
-
         static string[][] Items(ListView l)
         {
             return Ui.Run(() => l.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray());
@@ -99,7 +85,9 @@ namespace TorneNia.Tests
                 ListView l = Ui.Field<ListView>(sta, "listView_Sta");
                 Ui.Until(() => Items(l).Length == 2, 3000, "stations");
                 Assert.Equal(new[] { new[] { "1", "3C:71:BF:0A:11:21", "10.10.100.100" }, new[] { "2", "A4:CF:12:5E:90:07", "10.10.100.101" } }, Items(l));
-                Shut(sta, f, main);
+                Ui.Close(sta);
+                Ui.Close(f);
+                Ui.Close(main);
             }
         }
 
@@ -124,7 +112,8 @@ namespace TorneNia.Tests
                 Ok(ap, () => Ui.Field<TextBox>(ap, "textBox_Password").Text = "office-pass");
                 Assert.Equal(new[] { "Office-2G", "office-pass", "WPA-PSK" },
                     Ui.Run(() => new[] { "textBox_StaName", "textBox_StaPW", "comboBox_StaAES" }.Select(n => Ui.Field<Control>(f, n).Text).ToArray()));
-                Shut(f, main);
+                Ui.Close(f);
+                Ui.Close(main);
             }
         }
 
@@ -150,7 +139,8 @@ namespace TorneNia.Tests
                 Select(f, "客户机0");
                 MonitorTwoPolls(f, "toolStripButton_ClientMintor_Click", Ui.Field<DataGridView>(f, "dataGridView_TCPClient"),
                     new[] { "50mS", "无错误", "2", "0" }, new[] { "10mS", "远程设备响应超时", "2", "2" });
-                Shut(f, main);
+                Ui.Close(f);
+                Ui.Close(main);
             }
         }
 
@@ -174,7 +164,8 @@ namespace TorneNia.Tests
                 Select(f, "Modbus主站");
                 MonitorTwoPolls(f, "toolStripButton_MBCommandMonitor_Click", Ui.Field<DataGridView>(f, "dataGridView_MBMasterCommand"),
                     new[] { "10mS", "无错误", "2", "0" }, new[] { "1000mS", "Modbus设备响应超时", "2", "2" });
-                Shut(f, main);
+                Ui.Close(f);
+                Ui.Close(main);
             }
         }
 
@@ -257,7 +248,7 @@ namespace TorneNia.Tests
                 Assert.Equal("读取站点列表超时！请重试", Ui.Answer(DialogResult.OK, 6000));
                 Assert.Equal(3, fake.Requests);
                 Assert.Empty(Items(Ui.Field<ListView>(sta, "listView_Sta")));
-                Shut(sta);
+                Ui.Close(sta);
             }
         }
     }
