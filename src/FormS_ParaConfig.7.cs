@@ -220,7 +220,7 @@ namespace TorneNia
 					// Each request arms exactly one receive, and each reply is handled by
 					// MBDiagnose_ReceiveCallback.
 					udp.BeginReceive(MBDiagnose_ReceiveCallback, null);
-					toolStripProgressBar_TCPClient.Value = 0;
+					toolStripProgressBar_MBCommand.Value = 0;
 					return;
 				}
 				catch (Exception)

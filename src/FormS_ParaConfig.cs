@@ -647,11 +647,12 @@ namespace TorneNia
             // This is the Modbus map download header. Entries follow in the same 12-byte layout as
             // in the reply.
             Array.Copy(new byte[8] { 0x00, 0xff, 0x01, 0x4c, 0x53, 0x00, 0x53, 0x01 }, DownParaConfig_ModbusMap_Command, 8);
+            Array.Clear(DownParaConfig_ModbusMap_Command, 8, DownParaConfig_ModbusMap_Command.Length - 8);
 
             int j = 0;
             int k = 0;
-            // Writes exactly ID_Counter entries. For example, with 3 entries, bytes 8 to 43 are
-            // filled.
+            // Writes exactly ID_Counter entries, the rest stays clear. For example, with 3 entries,
+            // bytes 8 to 43 are filled.
             while (j < (int)ID_Counter)
             {
                 DownParaConfig_ModbusMap_Command[8 + k] = (byte)MBMap_Table[j].ID;

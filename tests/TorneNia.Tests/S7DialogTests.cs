@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -326,6 +327,96 @@ namespace TorneNia.Tests
                 Ui.Close(f);
                 Ui.Close(main);
             }
+        }
+
+        //工具栏导出/导入：导入先确认；Mono 的文件对话框里填文件名并确定；返回结果消息
+        static string Through(Form f, string button, string dialog, string path)
+        {
+            S7ParaConfigTests.Click(f, button);
+            if (dialog.StartsWith("open")) Assert.StartsWith("确定要导入外部", Ui.Answer());
+            FileDialog fd = C<FileDialog>(f, dialog);
+            Form box = null;
+            Ui.Until(() => (box = Ui.OpenForms().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible)) != null, 5000, "no file dialog");
+            box.Invoke((Action)(() => { C<ComboBox>(fd, "fileNameComboBox").Text = path; C<Button>(fd, "openSaveButton").PerformClick(); }));
+            Ui.Until(() => !Ui.OpenForms().Contains(box), 5000, "file dialog stays");
+            return Ui.Answer();
+        }
+
+        [Fact]
+        public void MapClientsAndMasterExportChangeImportBack()
+        {
+            string b = Path.Combine(Path.GetTempPath(), "s7-" + Guid.NewGuid().ToString("N")), map = b + "map.bin", cl = b + "c.bin", mm = b + "m.bin";
+            using (new StandIn())
+            {
+                MainForm main = SearchTests.StartMain(8);
+                FormS_ParaConfig f = Open(main, S7M);
+                //映射表：导出读到的4块，改块3的偏移，导入
+                Node(f, "Modbus映射表");
+                string[][] blocks = Rows(f, Grid);
+                Assert.Equal("导出Modbus映射表成功！请妥善保存配置文件。", Through(f, "toolStripButton_MBExport", "saveFileDialog_MBExport", map));
+                Assert.Equal(392, new FileInfo(map).Length);
+                Current(f, Grid, 3);
+                Form d = Dialog<FormS7_MBConfig>(f, "toolStripButton_EditMBMap_Click");
+                Fill(d, "Offset", 70000m);
+                Done(d);
+                Assert.NotEqual(blocks, Rows(f, Grid));
+                Assert.Equal("导入的Modbus映射表配置文件成功，请点击“下载参数”，下载到模块中！", Through(f, "toolStripButton_MBImport", "openFileDialog_MBImport", map));
+                Assert.Equal(blocks, Rows(f, Grid));
+                Assert.Equal(4u, Get(f, "ID_Counter"));
+                //删掉一块再导出：文件里不再有它
+                Current(f, Grid, 3);
+                Do(f, "toolStripButton_DeletMBMap_Click");
+                Assert.Equal("确定删除该Modbus映射块吗？", Ui.Answer());
+                Wait(f, "ID_Counter", 3u);
+                Through(f, "toolStripButton_MBExport", "saveFileDialog_MBExport", b + "map3.bin");
+                Assert.Equal(new byte[12], File.ReadAllBytes(b + "map3.bin").Skip(8 + 3 * 12).Take(12));
+                File.Delete(b + "map3.bin");
+                //客户机：新建一个带一条命令，导出，改端口与命令超时，导入
+                d = Dialog<FormS7_TCPClient>(f, "toolStripMenuItem_ClientCreat_MouseDown", Mouse);
+                Fill(d, "RemoteIP", "127.0.0.11", "RemotePort", 503m);
+                Done(d);
+                d = Dialog<FormS7_ClientCommand>(f, "toolStripButton_CreateCommand_Click");
+                Fill(d, "LocalByte", "10", "RemoteByte", "20");
+                Done(d);
+                const string Fields = "TCPClient_Existence,Remote_IP,Remote_Port,Link_TimeOut,Local_TSAP,Remote_TSAP,ProtoType,LocalNetif,Command_Counter";
+                string client = Dump(Get(f, "TCPClientList[0]"), Fields), command = Dump(Get(f, "TCPClientList[0].CommandList[0]"));
+                string[][] rows = Rows(f, "dataGridView_TCPClient");
+                Assert.Equal("导出TCP客户端配置成功！请妥善保存配置文件。", Through(f, "toolStripButton_CExport", "saveFileDialog_CExport", cl));
+                Assert.Equal(8 * 508, new FileInfo(cl).Length);
+                d = Dialog<FormS7_TCPClient>(f, "toolStripMenuItem_ClientConfig_MouseDown", Mouse);
+                Fill(d, "RemotePort", 600m);
+                Done(d);
+                Current(f, "dataGridView_TCPClient", 0);
+                d = Dialog<FormS7_ClientCommand>(f, "toolStripButton_EditCommand_Click");
+                Fill(d, "TimeOut", 500m);
+                Done(d);
+                Assert.NotEqual(client + command, Dump(Get(f, "TCPClientList[0]"), Fields) + Dump(Get(f, "TCPClientList[0].CommandList[0]")));
+                Assert.Equal("导入的TCP客户端配置文件成功，请点击“下载参数”，下载到模块中！", Through(f, "toolStripButton_CImport", "openFileDialog_CImport", cl));
+                Assert.Equal(new[] { client, command }, new[] { Dump(Get(f, "TCPClientList[0]"), Fields), Dump(Get(f, "TCPClientList[0].CommandList[0]")) });
+                Assert.Equal(rows, Rows(f, "dataGridView_TCPClient"));
+                Assert.Equal(new[] { "客户机0" }, Clients(f));
+                //Modbus主站：新建一条命令，导出，改超时，导入
+                Node(f, "Modbus主站");
+                d = Dialog<FormS7_MBCommand>(f, "toolStripButton_MBCommandCreate_Click");
+                Fill(d, "MBStaAddr", 2m, "S7Byte", "30", "MBOffset", "10");
+                Done(d);
+                string master = Dump(Get(f, "MBMasterCommandList[0]"));
+                rows = Rows(f, "dataGridView_MBMasterCommand");
+                Assert.Equal("导出Modbus主站命令表成功！请妥善保存配置文件。", Through(f, "toolStripButton_MBMExport", "saveFileDialog_MBMExport", mm));
+                Assert.Equal(1232, new FileInfo(mm).Length);
+                Current(f, "dataGridView_MBMasterCommand", 0);
+                d = Dialog<FormS7_MBCommand>(f, "dataGridView_MBMasterCommand_DoubleClick");
+                Fill(d, "TimeOut", 300m);
+                Done(d);
+                Assert.NotEqual(master, Dump(Get(f, "MBMasterCommandList[0]")));
+                Assert.Equal("导入的Modbus主站命令表配置文件成功，请点击“下载参数”，下载到模块中！", Through(f, "toolStripButton_MBMImport", "openFileDialog_MBMImport", mm));
+                Assert.Equal(master, Dump(Get(f, "MBMasterCommandList[0]")));
+                Assert.Equal(rows, Rows(f, "dataGridView_MBMasterCommand"));
+                Assert.Equal(1u, Get(f, "MBCommand_Counter"));
+                Ui.Close(f);
+                Ui.Close(main);
+            }
+            foreach (string file in new[] { map, cl, mm }) File.Delete(file);
         }
 
         //未显示的窗口（不读参数）上的映射规则；映射表由 MBMapTable_Add 直接填
