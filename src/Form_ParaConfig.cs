@@ -74,6 +74,10 @@ namespace TorneNia
         //发送当前操作的命令，并启动一秒超时
         private void SendPending()
         {
+            t = new System.Timers.Timer(1000);
+            t.Elapsed += new ElapsedEventHandler(TheTimeOut);
+            t.AutoReset = false;
+            t.Enabled = true;
             IPEndPoint ipe = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
             if (Pending == 1)
             {
@@ -83,10 +87,6 @@ namespace TorneNia
             {
                 udp.Send(DownParaConfig_Basic_Command, DownParaConfig_Basic_Command.Length, ipe);
             }
-            t = new System.Timers.Timer(1000);
-            t.Elapsed += new ElapsedEventHandler(TheTimeOut);
-            t.AutoReset = false;
-            t.Enabled = true;
         }
 
         private void ReceiveCallback(IAsyncResult res)

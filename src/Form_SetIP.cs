@@ -73,11 +73,11 @@ namespace TorneNia
 
         private void SendCommand()
         {
-            udp.Send(SetIP_Command, SetIP_Command.Length, new IPEndPoint(IPAddress.Broadcast, 0x6254));
             t = new System.Timers.Timer(1000);
             t.Elapsed += new ElapsedEventHandler(TheTimeOut);
             t.AutoReset = false;
             t.Enabled = true;
+            udp.Send(SetIP_Command, SetIP_Command.Length, new IPEndPoint(IPAddress.Broadcast, 0x6254));
         }
 
         private void ReceiveCallback(IAsyncResult res)

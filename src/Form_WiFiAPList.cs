@@ -47,12 +47,12 @@ namespace TorneNia
 
         private void SendRequest()
         {
-            udp.Send(APScan_Command, APScan_Command.Length, new IPEndPoint(IPAddress.Parse(SelectIP), 25385));
-            udp.BeginReceive(ReceiveCallback, null);
             t = new System.Timers.Timer(1000);
             t.Elapsed += new ElapsedEventHandler(TheTimeOut);
             t.AutoReset = false;
             t.Enabled = true;
+            udp.Send(APScan_Command, APScan_Command.Length, new IPEndPoint(IPAddress.Parse(SelectIP), 25385));
+            udp.BeginReceive(ReceiveCallback, null);
         }
 
         //应答：[7]热点数，其后每个热点SSID(33，补0)、信号(1，%)、加密方式(1)

@@ -40,12 +40,12 @@ namespace TorneNia
 
         private void SendRequest()
         {
-            udp.Send(StaList_Command, StaList_Command.Length, new IPEndPoint(IPAddress.Parse(SelectIP), 25385));
-            udp.BeginReceive(ReceiveCallback, null);
             t = new System.Timers.Timer(1000);
             t.Elapsed += new ElapsedEventHandler(TheTimeOut);
             t.AutoReset = false;
             t.Enabled = true;
+            udp.Send(StaList_Command, StaList_Command.Length, new IPEndPoint(IPAddress.Parse(SelectIP), 25385));
+            udp.BeginReceive(ReceiveCallback, null);
         }
 
         //应答：[7]站点数，其后每个站点MAC(6)、IP(4)
