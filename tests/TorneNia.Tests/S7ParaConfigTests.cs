@@ -13,7 +13,13 @@ namespace TorneNia.Tests
     public sealed class S7Devices : IDisposable
     {
         public readonly StandIn Device = new StandIn();
-        public readonly MainForm Main = SearchTests.StartMain(8);
+        public readonly MainForm Main;
+
+        public S7Devices()
+        {
+            try { Main = SearchTests.StartMain(8); }
+            catch (Exception) { Device.Dispose(); throw; }
+        }
 
         public void Dispose()
         {

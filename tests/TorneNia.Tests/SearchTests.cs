@@ -9,12 +9,13 @@ namespace TorneNia.Tests
     //主窗口：启动、搜索、指定设备、排序
     public class SearchTests
     {
-        //启动并等待自动搜索结束（超时事件选中第一项）
+        //启动并等待自动搜索结束（超时事件先关闭 udp，再整理列表）
         public static MainForm StartMain(int devices)
         {
             MainForm main = Ui.Show(() => new MainForm());
             ListView list = Ui.Field<ListView>(main, "listView_Main");
-            Ui.Until(() => Ui.Run(() => list.Items.Count == devices && list.SelectedItems.Count > 0), 5000, "search");
+            Ui.Until(() => Ui.Run(() => list.Items.Count == devices) && Ui.Field<System.Net.Sockets.UdpClient>(main, "udp").Client == null, 5000, "search");
+            System.Threading.Thread.Sleep(300);
             return main;
         }
 
