@@ -14,12 +14,17 @@ namespace TorneNia
         private System.Timers.Timer t;
         private int RetryCnt;
         private byte[] SetIP_Command = new byte[23];
+        //指定的设备没有唯一ID（"****"）：先向它的地址发搜索命令，由应答得到ID
+        private string DeviceIP;
+        private bool IdWanted;
+        private byte[] UdpSearchCommand = { 0x00, 0xff, 0x00, 0x08, 0x00, 0x00, 0x67, 0x00, 0xff };
 
         public Form_SetIP(string id, string ip, string mask, string gateway, string localIP)
         {
             InitializeComponent();
             textBox_ID.Text = id;
             textBox_IP.Text = ip;
+            DeviceIP = ip;
             textBox_Mask.Text = mask;
             textBox_Gateway.Text = gateway;
             LocalIP = localIP;
@@ -35,12 +40,7 @@ namespace TorneNia
         private void button_OK_Click(object sender, EventArgs e)
         {
             int id;
-            //指定设备没有唯一ID（"****"），广播无法找到它
-            if (!int.TryParse(textBox_ID.Text, out id))
-            {
-                MessageBox.Show("指定的设备没有唯一ID，无法修改IP地址！请搜索到设备后再修改。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            IdWanted = !int.TryParse(textBox_ID.Text, out id);
             if (!IsAddress(textBox_IP.Text) || !IsAddress(textBox_Mask.Text) || !IsAddress(textBox_Gateway.Text))
             {
                 MessageBox.Show("IP地址格式错误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -77,6 +77,11 @@ namespace TorneNia
             t.Elapsed += new ElapsedEventHandler(TheTimeOut);
             t.AutoReset = false;
             t.Enabled = true;
+            if (IdWanted)
+            {
+                udp.Send(UdpSearchCommand, UdpSearchCommand.Length, new IPEndPoint(IPAddress.Parse(DeviceIP), 0x6254));
+                return;
+            }
             udp.Send(SetIP_Command, SetIP_Command.Length, new IPEndPoint(IPAddress.Broadcast, 0x6254));
         }
 
@@ -86,6 +91,17 @@ namespace TorneNia
             {
                 IPEndPoint IPE = new IPEndPoint(IPAddress.Any, 0);
                 byte[] content = udp.EndReceive(res, ref IPE);
+                //搜索应答（布局同 MainForm.ReceiveCallback）：取该地址设备的唯一ID，再广播设置命令
+                int Id_Addr = content.Length == 69 ? 5 : 0;
+                if (IdWanted && content.Length >= 54 && content[0] == 0xff && content[1] == 0x00 && content[3] == 0x36 && content[6] == 0x67
+                    && new IPAddress(new byte[] { content[0x29 + Id_Addr], content[0x2a + Id_Addr], content[0x2b + Id_Addr], content[0x2c + Id_Addr] }).ToString() == DeviceIP)
+                {
+                    Array.Copy(content, 0x13 + Id_Addr, SetIP_Command, 8, 3);
+                    t.Enabled = false;
+                    IdWanted = false;
+                    RetryCnt = 3;
+                    SendCommand();
+                }
                 //应答：ff 00 00 08 00 00 69 00
                 if (content.Length == 8 && content[0] == 0xff && content[1] == 0x00 && content[2] == 0x00 && content[3] == 0x08
                     && content[4] == 0x00 && content[5] == 0x00 && content[6] == 0x69 && content[7] == 0x00 && t != null && t.Enabled)

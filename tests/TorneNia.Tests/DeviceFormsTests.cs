@@ -85,14 +85,18 @@ namespace TorneNia.Tests
                 Ui.Until(() => Ui.Run(() => list.Items.Count) == 8);
                 Assert.Equal("100007", SearchTests.Row(main, "127.0.0.27")[1]);
                 Assert.Equal("100008", SearchTests.Row(main, "127.0.1.28")[1]);
-                //指定的设备没有唯一ID：拒绝
+                //指定的设备没有唯一ID：先按地址搜索得到ID
                 Ui.Run(() => main.SetAppointDevice("三菱FX系列", "127.0.0.27"));
                 form = Open<Form_SetIP>(main, "127.0.0.27", "toolStripButton_SetIP");
+                SetText(form, "textBox_IP", "127.0.0.37");
                 SetText(form, "textBox_Mask", "255.255.255.0");
                 SetText(form, "textBox_Gateway", "127.0.0.1");
                 Click(form, "button_OK");
-                Assert.Equal("指定的设备没有唯一ID，无法修改IP地址！请搜索到设备后再修改。", Ui.Answer());
-                Ui.Close(form);
+                Assert.Equal("IP地址修改成功！请重新搜索设备。", Ui.Answer());
+                Closed(form);
+                Ui.Run(() => Ui.Field<ToolStripSplitButton>(main, "toolStripSplitButton_Search").PerformButtonClick());
+                Ui.Until(() => Ui.Run(() => list.Items.Count) == 8);
+                Assert.Equal("100007", SearchTests.Row(main, "127.0.0.37")[1]);
                 Ui.Close(main);
             }
         }
