@@ -73,7 +73,7 @@ namespace TorneNia
             udp = new UdpClient(new IPEndPoint(IPAddress.Parse(FormS_LocIP), 0));
         }
 
-        private void FormS_ParaConfig_Load(object sender, EventArgs e)
+        private void FormS_ParaConfig_Shown(object sender, EventArgs e)
         {
             ParaUp_Start();
         }

@@ -676,7 +676,8 @@ namespace TorneNia
             this.comboBox_ExterBusStop.Items.AddRange(new object[] {
             "1",
             "1.5",
-            "2"});
+            "2",
+            "0.5"});
             this.comboBox_ExterBusStop.Location = new System.Drawing.Point(160, 160);
             this.comboBox_ExterBusStop.Size = new System.Drawing.Size(160, 20);
             this.comboBox_ExterBusStop.Name = "comboBox_ExterBusStop";
@@ -1656,7 +1657,7 @@ namespace TorneNia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "设备参数配置";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormS7_ParaConfig_FormClosed);
-            this.Load += new System.EventHandler(this.FormS_ParaConfig_Load);
+            this.Shown += new System.EventHandler(this.FormS_ParaConfig_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RetryCnt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ExtBusSynTime)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ExtBusTimeOut)).EndInit();

@@ -104,7 +104,7 @@ namespace TorneNia
                         content[52] = 0;
                     }
                     comboBox_ExterBusVerify.SelectedIndex = content[52];
-                    if (content[53] > 2)
+                    if (content[53] > 3)
                     {
                         content[53] = 0;
                     }

@@ -74,7 +74,7 @@ namespace TorneNia
             this.toolStripComboBox_Netif.DropDownWidth = 121;
             this.toolStripComboBox_Netif.Name = "toolStripComboBox_Netif";
             this.toolStripComboBox_Netif.Size = new System.Drawing.Size(180, 39);
-            this.toolStripComboBox_Netif.Click += new System.EventHandler(this.toolStripComboBox_Netif_Click);
+            this.toolStripComboBox_Netif.DropDown += new System.EventHandler(this.toolStripComboBox_Netif_Click);
             // 
             // toolStripSplitButton_Search
             // 

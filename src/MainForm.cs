@@ -199,8 +199,6 @@ namespace TorneNia
                 received = udp.EndReceive(res, ref ReceivePoint);
                 if (received[0x00] == 0xff && received[0x01] == 0x00 && received[0x02] == 0x00 && received[0x03] == 0x36 && received[0x04] == 0x00 && received[0x05] == 0x00 && received[0x06] == 0x67)
                 {
-                    DeviceCounter++;
-                    toolStripStatusLabel_Message.Text = "搜索到" + DeviceCounter.ToString() + "设备！";
                     try
                     {
                         //判断是否有唯一ID
@@ -229,9 +227,12 @@ namespace TorneNia
                         {
                             if (listView_Main.Items[index].SubItems[1].Text == Id.ToString() && listView_Main.Items[index].SubItems[7].Text == String.Format("{0:D}.{1:D}.{2:D}.{3:D}", received[0x29 + Id_Addr], received[0x2a + Id_Addr], received[0x2b + Id_Addr], received[0x2c + Id_Addr]))
                             {
+                                udp.BeginReceive(ReceiveCallback, null);
                                 return;
                             }
                         }
+                        DeviceCounter++;
+                        toolStripStatusLabel_Message.Text = "搜索到" + DeviceCounter.ToString() + "设备！";
                         //固件版本
                         byte[] FirVer = new byte[4];
                         Array.Copy(received, 30 + Id_Addr, FirVer, 0, 4);

@@ -329,6 +329,7 @@ namespace TorneNia.Tests
                 Pick(f, "comboBox_BusBaud", 2);
                 Pick(f, "comboBox_ExterBusFuncSelect", 1);
                 Pick(f, "comboBox_ExterBusBaud", 12);
+                Pick(f, "comboBox_ExterBusStop", 3);
                 Ui.Run(() => Ui.Call(f, "MBMasterCommandConfig", 0u, 0u, 1u, 4u, 2u, 500u, 2u, 0x84u, 5u, 10u, 0u, 1u, 3u, 100u));
                 Ui.Run(() => Ui.Call(f, "ConfigNode", 2u, "127.0.0.50", 502u, 3000u, 0x102u, 0x201u, 1u, 0u));
                 Ui.Run(() => Ui.Call(f, "ClientCommandConfig", 0u, 0u, 0u, 2u, 2u, 800u, 2u, 0x84u, 1u, 4u, 0u, 1u, 3u, 0u, 20u, 0u));
@@ -341,8 +342,8 @@ namespace TorneNia.Tests
                 Ui.Run(() => Ui.Field<ToolStripSplitButton>(main, "toolStripSplitButton_Search").PerformButtonClick());
                 Ui.Until(() => Ui.Run(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[7].Text == "127.0.0.23")));
                 f = Open(main, "127.0.0.23");
-                Assert.Equal(new[] { "127.0.0.23", "1102", "1502", "45.45K", "Modbus主站", "230400" },
-                    new[] { "ipTextBox_IP", "textBox_ServerPort", "textBox_MBPort", "comboBox_BusBaud", "comboBox_ExterBusFuncSelect", "comboBox_ExterBusBaud" }.Select(n => Text(f, n)));
+                Assert.Equal(new[] { "127.0.0.23", "1102", "1502", "45.45K", "Modbus主站", "230400", "0.5" },
+                    new[] { "ipTextBox_IP", "textBox_ServerPort", "textBox_MBPort", "comboBox_BusBaud", "comboBox_ExterBusFuncSelect", "comboBox_ExterBusBaud", "comboBox_ExterBusStop" }.Select(n => Text(f, n)));
                 Assert.Equal(1u, Ui.Field(f, "MBCommand_Counter"));
                 Assert.Equal(100u, Ui.Field(Item(f, "MBMasterCommandList", 0), "MB_Offset"));
                 object client = Item(f, "TCPClientList", 2);

@@ -84,7 +84,9 @@ namespace TorneNia.Tests
                 MainForm main = StartMain(8);
                 ToolStripComboBox netif = Ui.Field<ToolStripComboBox>(main, "toolStripComboBox_Netif");
                 Ui.Run(() => { netif.Items.Add("old|0.0.0.0"); netif.SelectedIndex = netif.Items.Count - 1; });
-                Ui.Run(() => netif.PerformClick());
+                //打开下拉列表即刷新（Mono 下点击不触发 ToolStripComboBox.Click）
+                Ui.Run(() => netif.ComboBox.DroppedDown = true);
+                Ui.Run(() => netif.ComboBox.DroppedDown = false);
                 Assert.Equal(0, Ui.Run(() => netif.SelectedIndex));
                 Assert.DoesNotContain("old|0.0.0.0", Ui.Run(() => netif.Items.Cast<string>().ToArray()));
                 Ui.Close(main);
@@ -112,6 +114,8 @@ namespace TorneNia.Tests
                 Assert.Equal("全局搜索", Ui.Run(() => search.Text));
                 Ui.Until(() => !Ui.OpenForms().Contains(wait), 8000, "wait dialog stays");
                 Assert.Equal(8, Count(main));
+                //第二轮的重复应答不计数
+                Assert.Equal("搜索到8设备！", Ui.Run(() => Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_Message").Text));
                 Ui.Close(main);
             }
         }
