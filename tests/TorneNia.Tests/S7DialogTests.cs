@@ -15,17 +15,7 @@ namespace TorneNia.Tests
         const string Grid = "dataGridView_Modbus";
         static readonly string[] MapFields = { "MBType", "StartAddr", "EndAddr", "Area", "DBNo", "Offset" };
 
-        //主窗口选中设备，点“修改设备参数”，等读参数结束
-        static FormS_ParaConfig Open(MainForm main, string ip)
-        {
-            ListView list = Ui.Field<ListView>(main, "listView_Main");
-            Ui.Run(() => { foreach (ListViewItem i in list.Items) i.Selected = i.SubItems[7].Text == ip; });
-            Ui.Post(() => Ui.Field<ToolStripButton>(main, "toolStripButton_ParaConfig").PerformClick());
-            FormS_ParaConfig form = Ui.WaitForm<FormS_ParaConfig>();
-            //读参数开始时 RetryCnt 置3、按钮禁用，读完按钮恢复（窗口可见时 Load 可能还没运行）
-            Ui.Until(() => (int)Get(form, "RetryCnt") > 0 && Ui.Run(() => C<Button>(form, "button_ParaUp").Enabled), 5000, "read");
-            return form;
-        }
+        static FormS_ParaConfig Open(MainForm main, string ip) { return S7ParaConfigTests.Open(main, ip); }
 
         static T C<T>(object o, string name) { return Ui.Field<T>(o, name); }
 

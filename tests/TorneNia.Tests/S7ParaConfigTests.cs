@@ -48,7 +48,8 @@ namespace TorneNia.Tests
             Ui.Post(() => Ui.Field<ToolStripButton>(main, "toolStripButton_ParaConfig").PerformClick());
             FormS_ParaConfig form = null;
             Ui.Until(() => (form = Ui.OpenForms().OfType<FormS_ParaConfig>().FirstOrDefault(x => x.Visible && !before.Contains(x))) != null, 5000, "no window");
-            if (read) Ui.Until(() => Ui.Run(() => C<Button>(form, "button_ParaUp").Enabled), 5000, "read");
+            //读参数开始时 RetryCnt 置3、按钮禁用，读完按钮恢复（窗口可见时 Shown 可能还没运行）
+            if (read) Ui.Until(() => (int)Ui.Field(form, "RetryCnt") > 0 && Ui.Run(() => C<Button>(form, "button_ParaUp").Enabled), 5000, "read");
             return form;
         }
 

@@ -14,16 +14,7 @@ namespace TorneNia.Tests
     {
         const string WiFi = "127.0.0.13", Fake = "127.0.0.31";
 
-        //主窗口选中WiFi设备，点“修改设备参数”，等读参数结束
-        static FormS_ParaConfig Open(MainForm main)
-        {
-            ListView list = Ui.Field<ListView>(main, "listView_Main");
-            Ui.Run(() => { foreach (ListViewItem i in list.Items) i.Selected = i.SubItems[7].Text == WiFi; });
-            Ui.Post(() => Ui.Field<ToolStripButton>(main, "toolStripButton_ParaConfig").PerformClick());
-            FormS_ParaConfig f = Ui.WaitForm<FormS_ParaConfig>();
-            Ui.Until(() => Ui.Run(() => Ui.Field<Button>(f, "button_ParaUp").Enabled), 5000, "read");
-            return f;
-        }
+        static FormS_ParaConfig Open(MainForm main) { return S7ParaConfigTests.Open(main, WiFi); }
 
         //模态对话框：在界面线程上调用打开它的处理函数
         static T Dialog<T>(Form f, string handler) where T : Form
