@@ -136,7 +136,7 @@ namespace TorneNia
                             }
                             comboBox_ExterBusVerify.SelectedIndex = ParaConfigData[52];
 
-                            if (ParaConfigData[53] > 2)
+                            if (ParaConfigData[53] > 3)
                             {
                                 ParaConfigData[53] = 0;
                             }

@@ -144,6 +144,7 @@ namespace TorneNia.Tests
             string file = Path.Combine(Path.GetTempPath(), "s7all-" + Guid.NewGuid().ToString("N") + ".bin");
             FormS_ParaConfig f = Open(main, S7M);
             Pick(f, "comboBox_StaAES", 2);
+            Pick(f, "comboBox_ExterBusStop", 3);
             Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 7; r[1] = 9; });
             Click(f, "toolStripButton_AllExport");
             FileAnswer(f, "saveFileDialog_AllExport", file);
@@ -153,6 +154,7 @@ namespace TorneNia.Tests
             Pick(f, "comboBox_PLCType", 3);
             Pick(f, "comboBox_StaAES", 0);
             Pick(f, "comboBox_APAES", 0);
+            Pick(f, "comboBox_ExterBusStop", 0);
             Ui.Run(() => { byte[] r = (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"); r[0] = 0; r[1] = 0; });
             Click(f, "toolStripButton_AllImport");
             Assert.Equal("确定要导入外部配置参数？请确保当前配置已经妥善保存。", Ui.Answer());
@@ -161,6 +163,7 @@ namespace TorneNia.Tests
             Assert.Equal(new[] { "502", "S7-300" }, new[] { Text(f, "textBox_MBPort"), Text(f, "comboBox_PLCType") });
             Assert.Equal(2, Index(f, "comboBox_StaAES"));
             Assert.Equal(3, Index(f, "comboBox_APAES"));
+            Assert.Equal(3, Index(f, "comboBox_ExterBusStop"));
             Assert.Equal(new byte[] { 7, 9 }, (byte[])Ui.Field(Item(f, "TCPClientList", 1), "Reserved"));
             Ui.Close(f);
             File.Delete(file);
