@@ -116,7 +116,7 @@ namespace TorneNia
                             }
 
                             // Out-of-range bytes are reset to 0 before use, so SelectedIndex never
-                            // receives an index the list cannot hold. The limits 2, 1, 2, 2 give
+                            // receives an index the list cannot hold. The limits 2, 1, 2, 3 give
                             // the highest valid index of each list.
                             if (ParaConfigData[50] > 2)
                             {
