@@ -247,8 +247,8 @@ namespace TorneNia
                     // TheTimeOut_Down.
                     RetryCnt = 3;
 
-                    // The button comes back on success, when retries run out, or when the receive
-                    // callback throws.
+                    // The button comes back on success, when retries run out, or when a step
+                    // throws.
                     button_DownPara.Enabled = false;
 
                     if (PLUS_Flag == 0)
@@ -297,6 +297,9 @@ namespace TorneNia
                 }
                 catch (Exception ee)
                 {
+                    t.Enabled = false;
+                    button_DownPara.Enabled = true;
+                    MessageBox.Show(ee.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
@@ -311,6 +314,9 @@ namespace TorneNia
             UInt32 buf = 0;
             try
             {
+                // The reply is handled on the UI thread, which owns the controls and also runs
+                // TheTimeOut_Down, so the two never interleave.
+                if (InvokeRequired) { BeginInvoke(new AsyncCallback(ReceiveCallback_Down), res); return; }
                 // EndReceive overwrites this endpoint with the sender's address.
                 IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Any, 25385);
                 Byte[] receiveBytes = udp.EndReceive(res, ref RemoteIpEndPoint);
@@ -440,6 +446,10 @@ namespace TorneNia
 
         private void TheTimeOut_Down(object source, System.Timers.ElapsedEventArgs e)
         {
+            // Runs on the UI thread. A timer that is no longer t timed a packet whose reply has
+            // been handled, so it must not restart the sequence.
+            if (InvokeRequired) { BeginInvoke(new System.Timers.ElapsedEventHandler(TheTimeOut_Down), source, e); return; }
+            if (source != t) return;
             try
             {
                 // RetryCnt is set to 3 once per download and is never refilled after a step
@@ -503,12 +513,16 @@ namespace TorneNia
             }
             catch (Exception ee)
             {
+                t.Enabled = false;
+                button_DownPara.Enabled = true;
+                MessageBox.Show(ee.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         //export the settings to a bin file
         private void toolStripButton_AllExport_Click(object sender, EventArgs e)
         {
+            BinaryWriter br = null;
             try
             {
                 if (saveFileDialog_AllExport.ShowDialog() == DialogResult.OK)
@@ -516,7 +530,7 @@ namespace TorneNia
                     // Packets are written whole, headers included, in download order: basic,
                     // Modbus map, then for PLUS_Flag 1 or 2 the eight clients and the Modbus
                     // master block.
-                    BinaryWriter br = new BinaryWriter(new FileStream(saveFileDialog_AllExport.FileName, System.IO.FileMode.Create));
+                    br = new BinaryWriter(new FileStream(saveFileDialog_AllExport.FileName, System.IO.FileMode.Create));
 
                     Para_Load_Basic();
                     br.Write(DownParaConfig_Basic_Command, 0, DownParaConfig_Basic_Command.Length);
@@ -546,6 +560,11 @@ namespace TorneNia
             catch (Exception da)
             {
                 MessageBox.Show(da.ToString());
+            }
+            finally
+            {
+                // A packet builder that throws leaves the file half written: it is closed all the same.
+                if (br != null) br.Close();
             }
 
         }

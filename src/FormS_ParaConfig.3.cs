@@ -26,7 +26,7 @@ namespace TorneNia
                     {
                         // The whole file is read into memory so every block can be addressed by
                         // absolute offset.
-                        FileStream fs1 = new FileStream(openFileDialog_AllImport.FileName, FileMode.Open);
+                        FileStream fs1 = new FileStream(openFileDialog_AllImport.FileName, FileMode.Open, FileAccess.Read);
                         byte[] ParaConfigData = new byte[fs1.Length];
                         fs1.Read(ParaConfigData, 0, ParaConfigData.Length);
                         fs1.Close();
@@ -252,7 +252,7 @@ namespace TorneNia
                                 ipTextBox_StaGW.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", ParaConfigData[80], ParaConfigData[81], ParaConfigData[82], ParaConfigData[83]);
 
                                 Array.Copy(ParaConfigData, 84, textBuffer, 0, 33);
-                                textBox_StaName.Text = System.Text.Encoding.Default.GetString(textBuffer);
+                                textBox_StaName.Text = System.Text.Encoding.Default.GetString(textBuffer, 0, 33);
 
                                 Array.Copy(ParaConfigData, 117, textBuffer, 0, 65);
                                 textBox_StaPW.Text = System.Text.Encoding.Default.GetString(textBuffer);
@@ -505,7 +505,7 @@ namespace TorneNia
                 {
                     if (openFileDialog_MBImport.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fs1 = new FileStream(openFileDialog_MBImport.FileName, FileMode.Open);
+                        FileStream fs1 = new FileStream(openFileDialog_MBImport.FileName, FileMode.Open, FileAccess.Read);
                         byte[] ParaConfigData = new byte[fs1.Length];
                         fs1.Read(ParaConfigData, 0, ParaConfigData.Length);
                         fs1.Close();
@@ -560,11 +560,12 @@ namespace TorneNia
         /// </summary>
         private void toolStripButton_CExport_Click(object sender, EventArgs e)
         {
+            BinaryWriter inFileClient = null;
             try
             {
                 if (saveFileDialog_CExport.ShowDialog() == DialogResult.OK)
                 {
-                    BinaryWriter inFileClient = new BinaryWriter(new FileStream(saveFileDialog_CExport.FileName, FileMode.Create));
+                    inFileClient = new BinaryWriter(new FileStream(saveFileDialog_CExport.FileName, FileMode.Create));
                     for (uint k = 0; k < 8; k++)
                     {
                         Para_Load_TCPClient(k);
@@ -580,6 +581,10 @@ namespace TorneNia
             {
                 MessageBox.Show(ex.ToString());
             }
+            finally
+            {
+                if (inFileClient != null) inFileClient.Close();
+            }
         }
 
         /// <summary>
@@ -594,7 +599,7 @@ namespace TorneNia
                 {
                     if (openFileDialog_CImport.ShowDialog() == DialogResult.OK)
                     {
-                        FileStream fs1 = new FileStream(openFileDialog_CImport.FileName, FileMode.Open);
+                        FileStream fs1 = new FileStream(openFileDialog_CImport.FileName, FileMode.Open, FileAccess.Read);
                         byte[] ParaConfigData = new byte[fs1.Length];
                         fs1.Read(ParaConfigData, 0, ParaConfigData.Length);
                         fs1.Close();
@@ -699,11 +704,12 @@ namespace TorneNia
         /// </summary>
         private void toolStripButton_MBMExport_Click(object sender, EventArgs e)
         {
+            BinaryWriter inFileClient = null;
             try
             {
                 if (saveFileDialog_MBMExport.ShowDialog() == DialogResult.OK)
                 {
-                    BinaryWriter inFileClient = new BinaryWriter(new FileStream(saveFileDialog_MBMExport.FileName, FileMode.Create));
+                    inFileClient = new BinaryWriter(new FileStream(saveFileDialog_MBMExport.FileName, FileMode.Create));
                     Para_Load_MBCommand();
                     inFileClient.Write(DownParaConfig_MBMaster_Command, 0, DownParaConfig_MBMaster_Command.Length);
                     inFileClient.Flush();
@@ -715,6 +721,10 @@ namespace TorneNia
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (inFileClient != null) inFileClient.Close();
             }
         }
     }

@@ -22,7 +22,7 @@ namespace TorneNia
                         // The whole file is read into memory. A file shorter than 8 + 72 × 17 =
                         // 1232 bytes makes an index below throw, which the catch reports, but only
                         // after the entries before that point have been overwritten.
-                        FileStream fs = new FileStream(openFileDialog_MBMImport.FileName, FileMode.Open);//读文件流
+                        FileStream fs = new FileStream(openFileDialog_MBMImport.FileName, FileMode.Open, FileAccess.Read);//读文件流
                         byte[] temp_data = new byte[fs.Length];
                         fs.Read(temp_data, 0, temp_data.Length);
                         fs.Close();
@@ -453,10 +453,10 @@ namespace TorneNia
             uint done = 0;
             if (ID_Counter > 0)
             {
-                // The count is decremented before the ID is checked, so an ID of 31 or more still
+                // The count is decremented before the ID is checked, so an ID of 32 or more still
                 // shrinks the count without moving anything.
                 ID_Counter--;
-                if ((ID >= 0) && (ID < 31))
+                if ((ID >= 0) && (ID < 32))
                 {
                     for (UInt32 n = ID; n < ID_Counter; n++)
                     {
@@ -625,7 +625,7 @@ namespace TorneNia
                                             DoneFlag = 400001;
                                             break;
                                     }
-                                    DoneFlag += (Addr + S7BitAddr);
+                                    DoneFlag += Addr;
                                     MessageBox.Show("该项已经映射！", "映射存在！", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     return DoneFlag;
                                 }

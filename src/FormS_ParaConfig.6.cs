@@ -225,13 +225,13 @@ namespace TorneNia
                     }
                     switch (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DataArea)
                     {
-                        // Modbus areas are keyed by function code. The label assigned to each code
-                        // is kept exactly as written.
+                        // Modbus areas are keyed by function code: 01 reads coils, 02 discrete
+                        // inputs.
                         case (uint)Modbus_FunctionCode.RemoteDevice_Codes_Read_InputBits:
-                            Remote_sDataArea = "Coil:";
+                            Remote_sDataArea = "InputCoil:";
                             break;
                         case (uint)Modbus_FunctionCode.RemoteDevice_Codes_Read_Bits:
-                            Remote_sDataArea = "InputCoil:";
+                            Remote_sDataArea = "Coil:";
                             break;
                         case (uint)Modbus_FunctionCode.RemoteDevice_Codes_Read_InputRegs:
                             Remote_sDataArea = "InputRegsiter:";
@@ -338,15 +338,18 @@ namespace TorneNia
                     ClientCommand_Diagnose_Command[7] = (byte)Selected_TCPClientID;
                     SelectIP = toolStripTextBox_DestIP.Text;
                     // The target address is taken from the toolbar text box. An unparsable address
-                    // throws and is caught silently, but the flag and button colour are already
-                    // set to the polling state.
+                    // throws, and the catch puts the monitor back to idle and shows the error.
                     IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
                     udp.Send(ClientCommand_Diagnose_Command, ClientCommand_Diagnose_Command.Length, ipep);
                     udp.BeginReceive(Diagnose_ReceiveCallback, null);
                     toolStripProgressBar_TCPClient.Value = 0;
                 }
-                catch (Exception)
+                catch (Exception ee)
                 {
+                    Diagnose_Flag = 0;
+                    Diag.Enabled = false;
+                    toolStripButton_ClientMintor.BackColor = Color.White;
+                    MessageBox.Show(ee.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else if (Diagnose_Flag == 1)
@@ -362,6 +365,8 @@ namespace TorneNia
         {
             try
             {                
+                // The grid is filled on the UI thread, which owns it and runs the poll timer.
+                if (InvokeRequired) { BeginInvoke(new AsyncCallback(Diagnose_ReceiveCallback), res); return; }
                 // The endpoint passed in is overwritten by EndReceive with the actual sender. The
                 // sender address is not checked against SelectIP.
                 IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Any, 25385);
@@ -457,10 +462,12 @@ namespace TorneNia
         /// <summary>
         /// This method makes one poll per tick. The timer is one-shot (AutoReset false), so each
         /// tick builds a fresh one-shot timer for the next poll, giving one request about every
-        /// 1000 ms. It runs on a thread-pool thread, not the UI thread.
+        /// 1000 ms. It runs on the UI thread, and a tick that comes after the stop does nothing.
         /// </summary>
         private void TheTimeOut_Diagnose(System.Object source, ElapsedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new ElapsedEventHandler(TheTimeOut_Diagnose), source, e); return; }
+            if (Diagnose_Flag == 0) return;
             // The client index is re-read on every tick, so selecting another client while polling
             // redirects the next request to that client.
             ClientCommand_Diagnose_Command[7] = (byte)Selected_TCPClientID;

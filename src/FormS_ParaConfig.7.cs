@@ -223,8 +223,12 @@ namespace TorneNia
 					toolStripProgressBar_MBCommand.Value = 0;
 					return;
 				}
-				catch (Exception)
+				catch (Exception ee)
 				{
+					MBDiagnose_Flag = 0;
+					MBDiag.Enabled = false;
+					toolStripButton_MBCommandMonitor.BackColor = Color.White;
+					MessageBox.Show(ee.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 			}
@@ -243,6 +247,8 @@ namespace TorneNia
 		{
 			try
 			{
+				// The grid is filled on the UI thread, which owns it and runs the poll timer.
+				if (InvokeRequired) { BeginInvoke(new AsyncCallback(MBDiagnose_ReceiveCallback), res); return; }
 				IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 25385);
 				// EndReceive overwrites remoteEP with the sender, so the port given above is not a
 				// filter.
@@ -314,6 +320,9 @@ namespace TorneNia
 
 		private void TheTimeOut_MBDiagnose(object source, System.Timers.ElapsedEventArgs e)
 		{
+			// Runs on the UI thread; a tick that comes after the stop does nothing.
+			if (InvokeRequired) { BeginInvoke(new System.Timers.ElapsedEventHandler(TheTimeOut_MBDiagnose), source, e); return; }
+			if (MBDiagnose_Flag == 0) return;
 			IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
 			udp.Send(MBMasterCommand_Diagnose_Command, MBMasterCommand_Diagnose_Command.Length, remoteEP);
 			udp.BeginReceive(MBDiagnose_ReceiveCallback, null);

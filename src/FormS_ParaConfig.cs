@@ -28,6 +28,9 @@ namespace TorneNia
 
             try
             {
+                // The reply is handled on the UI thread, which owns the controls and also runs
+                // TheTimeOut_Up, so the two never interleave.
+                if (InvokeRequired) { BeginInvoke(new AsyncCallback(ReceiveCallback_Up), res); return; }
                 IPEndPoint IPE = new IPEndPoint(IPAddress.Any, 25385);
                 byte[] content = udp.EndReceive(res, ref IPE);
                 // Bytes 2 and 3 hold the packet length, high byte first. It must equal the
@@ -215,7 +218,7 @@ namespace TorneNia
                         ipTextBox_StaGW.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", content[80], content[81], content[82], content[83]);
 
                         Array.Copy(content, 84, mapname, 0, 33);
-                        textBox_StaName.Text = Encoding.Default.GetString(mapname);
+                        textBox_StaName.Text = Encoding.Default.GetString(mapname, 0, 33);
 
                         Array.Copy(content, 117, mapname, 0, 65);
                         textBox_StaPW.Text = Encoding.Default.GetString(mapname);
@@ -472,10 +475,13 @@ namespace TorneNia
         /// <summary>
         /// Fires when a reply did not arrive within one second. While retries remain, the whole
         /// read restarts from the basic settings request, with the counter reset to 11. When
-        /// retries run out, the WiFi page is hidden and an error is shown.
+        /// retries run out, the WiFi page is hidden and an error is shown. It runs on the UI
+        /// thread, and a timer that is no longer t timed a request whose reply has been handled.
         /// </summary>
         private void TheTimeOut_Up(Object source, ElapsedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new ElapsedEventHandler(TheTimeOut_Up), source, e); return; }
+            if (source != t) return;
             try
             {
                 // The counter is decremented before it is tested, so a starting value of N allows
@@ -502,6 +508,9 @@ namespace TorneNia
             }
             catch (Exception E)
             {
+                t.Enabled = false;
+                button_ParaUp.Enabled = true;
+                MessageBox.Show(E.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

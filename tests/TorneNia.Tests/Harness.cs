@@ -213,6 +213,14 @@ namespace TorneNia.Tests
             }
         }
 
+        //事件在哪个线程上触发：[0] 控件所属的界面线程，[1] 其他线程（套接字、定时器）
+        public static int[] Threads(Control owner, Action<EventHandler> subscribe)
+        {
+            int[] hits = new int[2];
+            Run(() => subscribe((sender, e) => hits[owner.InvokeRequired ? 1 : 0]++));
+            return hits;
+        }
+
         //读取私有字段（控件、表格等）
         public static object Field(object target, string name)
         {

@@ -53,7 +53,7 @@ namespace TorneNia.Tests
             return form;
         }
 
-        static T C<T>(object form, string name) { return Ui.Field<T>(form, name); }
+        internal static T C<T>(object form, string name) { return Ui.Field<T>(form, name); }
         internal static string Text(Form f, string name) { return Ui.Run(() => C<Control>(f, name).Text.TrimEnd('\0')); }
         static int Index(Form f, string name) { return Ui.Run(() => C<ComboBox>(f, name).SelectedIndex); }
         internal static void Set(Form f, string name, string text) { Ui.Run(() => C<Control>(f, name).Text = text); }
@@ -116,7 +116,26 @@ namespace TorneNia.Tests
             Assert.True(WiFiShown(f));
             Assert.Equal("PLCNET-100003", Text(f, "textBox_APName"));
             Assert.Equal("WPA2-PSK", Text(f, "comboBox_APAES"));
+            //上载参数：应答在界面线程上填入窗口
+            int[] threads = Ui.Threads(f, h => { C<TextBox>(f, "textBox_MBPort").TextChanged += h; C<Button>(f, "button_ParaUp").EnabledChanged += h; });
+            Set(f, "textBox_MBPort", "");
+            Click(f, "button_ParaUp");
+            Ui.Until(() => Text(f, "textBox_MBPort") == "502" && Ui.Run(() => C<Button>(f, "button_ParaUp").Enabled), 5000, "read again");
+            Assert.Equal(0, threads[1]);
             Ui.Close(f);
+        }
+
+        [Fact]
+        public void TimeoutOfAnAnsweredRequestRestartsNothing()
+        {
+            //定时器已被下一步换下：它的超时既不重读也不重写
+            FormS_ParaConfig f = Bare(2);
+            foreach (string timeout in new[] { "TheTimeOut_Up", "TheTimeOut_Down" })
+            {
+                Ui.Run(() => { SetField(f, "RetryCnt", 3); Ui.Call(f, timeout, new System.Timers.Timer(), null); });
+                Assert.Equal(3, Ui.Field(f, "RetryCnt"));
+            }
+            Ui.Run(() => { C<UdpClient>(f, "udp").Close(); f.Dispose(); });
         }
 
         [Fact]
@@ -337,8 +356,10 @@ namespace TorneNia.Tests
                 Ui.Run(() => Ui.Call(f, "MBMasterCommandConfig", 0u, 0u, 1u, 4u, 2u, 500u, 2u, 0x84u, 5u, 10u, 0u, 1u, 3u, 100u));
                 Ui.Run(() => Ui.Call(f, "ConfigNode", 2u, "127.0.0.50", 502u, 3000u, 0x102u, 0x201u, 1u, 0u));
                 Ui.Run(() => Ui.Call(f, "ClientCommandConfig", 0u, 0u, 0u, 2u, 2u, 800u, 2u, 0x84u, 1u, 4u, 0u, 1u, 3u, 0u, 20u, 0u));
+                int[] threads = Ui.Threads(f, h => C<Button>(f, "button_DownPara").EnabledChanged += h);
                 Click(f, "button_DownPara");
                 Assert.Equal("配置参数下载成功！模块将重启，请等待模块重启后上载参数！", Ui.Answer());
+                Assert.Equal(0, threads[1]);
                 Ui.Until(() => !Ui.OpenForms().Contains(f), 5000, "window stays");
                 //设备换到新地址：重新搜索后打开
                 ListView list = Ui.Field<ListView>(main, "listView_Main");
@@ -368,9 +389,12 @@ namespace TorneNia.Tests
                 MainForm main = SearchTests.StartMain(8);
                 device.Stop();
                 FormS_ParaConfig f = Open(main, S7, false);
+                int[] threads = Ui.Threads(f, h => { C<Button>(f, "button_ParaUp").EnabledChanged += h; C<Button>(f, "button_DownPara").EnabledChanged += h; });
                 Assert.Equal("读取设备配置参数失败！", Ui.Answer(DialogResult.OK, 6000));
                 Click(f, "button_DownPara");
                 Assert.Equal("写入设备参数超时！请重试", Ui.Answer(DialogResult.OK, 6000));
+                //超时在界面线程上处理
+                Assert.Equal(0, threads[1]);
                 Ui.Close(f);
                 Ui.Close(main);
             }

@@ -56,10 +56,14 @@ namespace TorneNia.Tests
         //监控一直到第二次应答填入，停止后不再变化
         static void MonitorTwoPolls(Form f, string toggle, DataGridView g, string[] row0, string[] row1)
         {
+            int[] threads = Ui.Threads(f, h => g.CellValueChanged += (s, e) => h(s, e));
             Ui.Run(() => Ui.Call(f, toggle, null, null));
             Ui.Until(() => Row(g, 1)[2] == "2", 4000, "second poll");
             Assert.Equal(row0, Row(g, 0));
             Assert.Equal(row1, Row(g, 1));
+            //应答在界面线程上填入表格
+            Assert.NotEqual(0, threads[0]);
+            Assert.Equal(0, threads[1]);
             Ui.Run(() => Ui.Call(f, toggle, null, null));
             Thread.Sleep(1500);
             Assert.Equal(row1, Row(g, 1));
