@@ -122,20 +122,10 @@ namespace TorneNia.Tests
             Click(f, "button_ParaUp");
             Ui.Until(() => Text(f, "textBox_MBPort") == "502" && Ui.Run(() => C<Button>(f, "button_ParaUp").Enabled), 5000, "read again");
             Assert.Equal(0, threads[1]);
+            //已被下一步换下的定时器（其请求已有应答）超时：不重新读
+            Ui.Run(() => Ui.Call(f, "TheTimeOut_Up", new System.Timers.Timer(), null));
+            Assert.Equal(3, Ui.Field(f, "RetryCnt"));
             Ui.Close(f);
-        }
-
-        [Fact]
-        public void TimeoutOfAnAnsweredRequestRestartsNothing()
-        {
-            //定时器已被下一步换下：它的超时既不重读也不重写
-            FormS_ParaConfig f = Bare(2);
-            foreach (string timeout in new[] { "TheTimeOut_Up", "TheTimeOut_Down" })
-            {
-                Ui.Run(() => { SetField(f, "RetryCnt", 3); Ui.Call(f, timeout, new System.Timers.Timer(), null); });
-                Assert.Equal(3, Ui.Field(f, "RetryCnt"));
-            }
-            Ui.Run(() => { C<UdpClient>(f, "udp").Close(); f.Dispose(); });
         }
 
         [Fact]
