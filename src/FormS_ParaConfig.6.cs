@@ -476,8 +476,8 @@ namespace TorneNia
             // Each tick starts a new receive whether or not the previous one has completed.
             udp.BeginReceive(Diagnose_ReceiveCallback, null);
             toolStripProgressBar_TCPClient.Value = 0;
-            // The monitor button's stop branch disables only the timer held in Diag. Because this
-            // line replaces Diag, stopping has to catch the latest instance for polling to end.
+            // The monitor button's stop branch disables the timer held in Diag, which this line
+            // replaces; a tick already on its way then finds Diagnose_Flag 0.
             Diag = new System.Timers.Timer(1000);
             Diag.Elapsed += new ElapsedEventHandler(TheTimeOut_Diagnose);
             Diag.AutoReset = false;
