@@ -49,8 +49,8 @@ namespace TorneNia
                     // sequence after a good reply.
                     t.Enabled = false;
                     //----自动连接
-                    comboBox_AutoPLC.SelectedIndex = (int)content[8];
-                    comboBox_AutoHMI.SelectedIndex = (int)content[9];
+                    comboBox_AutoPLC.SelectedIndex = content[8];
+                    comboBox_AutoHMI.SelectedIndex = content[9];
                     numericUpDown_RetryCnt.Value = content[10];
                     comboBox_PLCType.SelectedIndex = content[11];
                     if (content[13] == 1)
@@ -136,14 +136,14 @@ namespace TorneNia
                     ipTextBox_MK.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", content[28], content[29], content[30], content[31]);
                     ipTextBox_GW.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", content[32], content[33], content[34], content[35]);
 
-                    uint tmp = content[36];
+                    uint Server_Port = content[36];
                     // The server and Modbus ports are high byte first. For example, 0x01 0xF6
                     // gives 502.
-                    tmp = (tmp << 8) + content[37];
-                    uint tmp1 = content[38];
-                    tmp1 = (tmp1 << 8) + content[39];
-                    textBox_ServerPort.Text = tmp.ToString();
-                    textBox_MBPort.Text = tmp1.ToString();
+                    Server_Port = (Server_Port << 8) + content[37];
+                    uint MB_Port = content[38];
+                    MB_Port = (MB_Port << 8) + content[39];
+                    textBox_ServerPort.Text = Server_Port.ToString();
+                    textBox_MBPort.Text = MB_Port.ToString();
 
                     // The value 0x57 at byte 68 marks a device with WiFi. Setting the tab's Parent
                     // shows or hides the WiFi page, and Para_Load_Basic uses this same Parent test
@@ -169,19 +169,18 @@ namespace TorneNia
 
                         // Name fields are 33 bytes and password fields 65 bytes, so one 65-byte
                         // buffer serves both sizes.
-                        byte[] mapname = new byte[65];
-                        Array.Copy(content, 200, mapname, 0, 33);
-                        textBox_APName.Text = Encoding.Default.GetString(mapname);
+                        byte[] TextBuffer = new byte[65];
+                        Array.Copy(content, 200, TextBuffer, 0, 33);
+                        textBox_APName.Text = Encoding.Default.GetString(TextBuffer);
 
-                        Array.Copy(content, 233, mapname, 0, 65);
-                        textBox_APPW.Text = Encoding.Default.GetString(mapname);
+                        Array.Copy(content, 233, TextBuffer, 0, 65);
+                        textBox_APPW.Text = Encoding.Default.GetString(TextBuffer);
 
                         textBox_APPool0.Text = content[298].ToString();
                         textBox_APPool1.Text = content[299].ToString();
 
-                        ComBaud = content[300];
                         // Codes above 3 leave the previous selection in place.
-                        switch (ComBaud)
+                        switch (content[300])
                         {
                             case 0: comboBox_APAES.SelectedIndex = 0; break;
                             case 1: comboBox_APAES.SelectedIndex = 1; break;
@@ -217,14 +216,13 @@ namespace TorneNia
                         ipTextBox_StaMK.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", content[76], content[77], content[78], content[79]);
                         ipTextBox_StaGW.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", content[80], content[81], content[82], content[83]);
 
-                        Array.Copy(content, 84, mapname, 0, 33);
-                        textBox_StaName.Text = Encoding.Default.GetString(mapname, 0, 33);
+                        Array.Copy(content, 84, TextBuffer, 0, 33);
+                        textBox_StaName.Text = Encoding.Default.GetString(TextBuffer, 0, 33);
 
-                        Array.Copy(content, 117, mapname, 0, 65);
-                        textBox_StaPW.Text = Encoding.Default.GetString(mapname);
+                        Array.Copy(content, 117, TextBuffer, 0, 65);
+                        textBox_StaPW.Text = Encoding.Default.GetString(TextBuffer);
                         
-                        ComBaud = content[182];
-                        switch (ComBaud)
+                        switch (content[182])
                         {
                             case 0: comboBox_StaAES.SelectedIndex = 0; break;
                             case 1: comboBox_StaAES.SelectedIndex = 1; break;
@@ -246,28 +244,28 @@ namespace TorneNia
                     t.Enabled = false;
                     
                     int MBMap_CounterOffset = 0;                    
-                    int ArrayRangeHelp = 0;
+                    int MBMap_ByteOffset = 0;
                     do
                     {
                         // The table ends at the first entry whose ID does not equal its position,
                         // or whose PLC data area is 0. Each entry is 12 bytes starting at offset
                         // 8, and at most 32 entries are read. For example, entry 2 starts at byte
                         // 8 + 24 = 32.
-                        if (content[8 + ArrayRangeHelp] != MBMap_CounterOffset || content[14 + ArrayRangeHelp] == 0)
+                        if (content[8 + MBMap_ByteOffset] != MBMap_CounterOffset || content[14 + MBMap_ByteOffset] == 0)
                         {
                             break;
                         }
 
-                        MBMap_Table[MBMap_CounterOffset].ID = content[8 + ArrayRangeHelp];
-                        MBMap_Table[MBMap_CounterOffset].MBType = content[9 + ArrayRangeHelp];
-                        MBMap_Table[MBMap_CounterOffset].StartAddr = (uint)(content[10 + ArrayRangeHelp] << 8) | content[11 + ArrayRangeHelp];
-                        MBMap_Table[MBMap_CounterOffset].EndAddr = (uint)(content[12 + ArrayRangeHelp] << 8) | content[13 + ArrayRangeHelp];
-                        MBMap_Table[MBMap_CounterOffset].PLCDataArea = content[14 + ArrayRangeHelp];
-                        MBMap_Table[MBMap_CounterOffset].DBNo = (uint)(content[15 + ArrayRangeHelp] << 8) | content[16 + ArrayRangeHelp];
+                        MBMap_Table[MBMap_CounterOffset].ID = content[8 + MBMap_ByteOffset];
+                        MBMap_Table[MBMap_CounterOffset].MBType = content[9 + MBMap_ByteOffset];
+                        MBMap_Table[MBMap_CounterOffset].StartAddr = (uint)(content[10 + MBMap_ByteOffset] << 8) | content[11 + MBMap_ByteOffset];
+                        MBMap_Table[MBMap_CounterOffset].EndAddr = (uint)(content[12 + MBMap_ByteOffset] << 8) | content[13 + MBMap_ByteOffset];
+                        MBMap_Table[MBMap_CounterOffset].PLCDataArea = content[14 + MBMap_ByteOffset];
+                        MBMap_Table[MBMap_CounterOffset].DBNo = (uint)(content[15 + MBMap_ByteOffset] << 8) | content[16 + MBMap_ByteOffset];
                         // The offset is a 24-bit value, high byte first.
-                        MBMap_Table[MBMap_CounterOffset].Offset = (uint)(content[17 + ArrayRangeHelp] << 16) | (uint)(content[18 + ArrayRangeHelp] << 8) | content[19 + ArrayRangeHelp];
+                        MBMap_Table[MBMap_CounterOffset].Offset = (uint)(content[17 + MBMap_ByteOffset] << 16) | (uint)(content[18 + MBMap_ByteOffset] << 8) | content[19 + MBMap_ByteOffset];
                         MBMap_CounterOffset++;
-                        ArrayRangeHelp += 12;
+                        MBMap_ByteOffset += 12;
                     }
                     while (MBMap_CounterOffset < 32);
                     // ID_Counter records how many valid entries were read. Para_Load_MBMap writes
@@ -285,7 +283,7 @@ namespace TorneNia
                     // that range is ignored, but the reply still counts as received.
                     if (content[7] >= 0 && content[7] <= 7)
                     {
-                        uint i = (uint)content[7];
+                        uint i = content[7];
                         TCPClientList[i].TCPClient_Existence = content[8];
                         TCPClientList[i].Client_ID = content[9];
                         TCPClientList[i].Link_Type = content[10];
@@ -464,7 +462,7 @@ namespace TorneNia
                 }
 
             }
-            catch (Exception E)
+            catch (Exception)
             {
                 // On any failure, the upload button is enabled again so the user can retry.
                 button_ParaUp.Enabled = true;
@@ -576,8 +574,7 @@ namespace TorneNia
             DownParaConfig_Basic_Command[28] = IP[0]; DownParaConfig_Basic_Command[29] = IP[1]; DownParaConfig_Basic_Command[30] = IP[2]; DownParaConfig_Basic_Command[31] = IP[3];
             IP = IPAddress.Parse(ipTextBox_GW.Value).GetAddressBytes();
             DownParaConfig_Basic_Command[32] = IP[0]; DownParaConfig_Basic_Command[33] = IP[1]; DownParaConfig_Basic_Command[34] = IP[2]; DownParaConfig_Basic_Command[35] = IP[3];
-            uint port = 0;
-            port = Convert.ToUInt32(textBox_ServerPort.Text);
+            uint port = Convert.ToUInt32(textBox_ServerPort.Text);
             // Ports are written high byte first, to match the reply. For example, 502 becomes 0x01
             // 0xF6. Only the low 16 bits are kept.
             DownParaConfig_Basic_Command[36] = (byte)((port & 0xff00) >> 8); DownParaConfig_Basic_Command[37] = (byte)(port & 0xff);
@@ -610,11 +607,11 @@ namespace TorneNia
 
                 // Text is encoded with the system ANSI code page, the same one used when decoding
                 // the reply. The name field starts at 84 and the password field at 117.
-                byte[] mapname = Encoding.Default.GetBytes(textBox_StaName.Text);
-                Array.Copy(mapname, 0, DownParaConfig_Basic_Command, 84, mapname.Length);
+                byte[] TextBytes = Encoding.Default.GetBytes(textBox_StaName.Text);
+                Array.Copy(TextBytes, 0, DownParaConfig_Basic_Command, 84, TextBytes.Length);
 
-                mapname = Encoding.Default.GetBytes(textBox_StaPW.Text);
-                Array.Copy(mapname, 0, DownParaConfig_Basic_Command, 117, mapname.Length);
+                TextBytes = Encoding.Default.GetBytes(textBox_StaPW.Text);
+                Array.Copy(TextBytes, 0, DownParaConfig_Basic_Command, 117, TextBytes.Length);
 
                 DownParaConfig_Basic_Command[182] = (byte)comboBox_StaAES.SelectedIndex;
 
@@ -634,17 +631,17 @@ namespace TorneNia
                 IP = IPAddress.Parse(ipTextBox_APMK.Value).GetAddressBytes();
                 Array.Copy(IP, 0, DownParaConfig_Basic_Command, 196, 4);
 
-                mapname = Encoding.Default.GetBytes(textBox_APName.Text);
-                Array.Copy(mapname, 0, DownParaConfig_Basic_Command, 200, mapname.Length);
+                TextBytes = Encoding.Default.GetBytes(textBox_APName.Text);
+                Array.Copy(TextBytes, 0, DownParaConfig_Basic_Command, 200, TextBytes.Length);
 
-                mapname = Encoding.Default.GetBytes(textBox_APPW.Text);
-                Array.Copy(mapname, 0, DownParaConfig_Basic_Command, 233, mapname.Length);
+                TextBytes = Encoding.Default.GetBytes(textBox_APPW.Text);
+                Array.Copy(TextBytes, 0, DownParaConfig_Basic_Command, 233, TextBytes.Length);
 
-                uint wifi_port = Convert.ToUInt32(textBox_APPool0.Text);
+                uint Pool_Value = Convert.ToUInt32(textBox_APPool0.Text);
                 // Only the low byte of each pool value is sent.
-                DownParaConfig_Basic_Command[298] = (byte)(wifi_port & 0xff);
-                wifi_port = Convert.ToUInt32(textBox_APPool1.Text);
-                DownParaConfig_Basic_Command[299] = (byte)(wifi_port & 0xff);
+                DownParaConfig_Basic_Command[298] = (byte)(Pool_Value & 0xff);
+                Pool_Value = Convert.ToUInt32(textBox_APPool1.Text);
+                DownParaConfig_Basic_Command[299] = (byte)(Pool_Value & 0xff);
 
                 DownParaConfig_Basic_Command[300] = (byte)comboBox_APAES.SelectedIndex;
             }
@@ -662,7 +659,7 @@ namespace TorneNia
             int k = 0;
             // Writes exactly ID_Counter entries, the rest stays clear. For example, with 3 entries,
             // bytes 8 to 43 are filled.
-            while (j < (int)ID_Counter)
+            while (j < ID_Counter)
             {
                 DownParaConfig_ModbusMap_Command[8 + k] = (byte)MBMap_Table[j].ID;
                 DownParaConfig_ModbusMap_Command[9 + k] = (byte)MBMap_Table[j].MBType;
