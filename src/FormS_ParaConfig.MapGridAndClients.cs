@@ -11,43 +11,43 @@ namespace TorneNia
         //地址映射更新
         private void RefrshRowDisplay(uint i,int index,uint Type)
         {
-            uint module;
+            uint lastIndex;
             if(Type==0||Type==1)
             {
-                // Bit areas: module is the last mapped bit counted from bit 0 of the area, so
-                // module / 8 is the end byte and module % 8 the end bit. Start 0, End 15, Offset 2
+                // Bit areas: lastIndex is the last mapped bit counted from bit 0 of the area, so
+                // lastIndex / 8 is the end byte and lastIndex % 8 the end bit. Start 0, End 15, Offset 2
                 // gives 15 + 2 * 8 = 31, shown as I2.0~3.7. The start is always bit .0 of the
                 // Offset byte.
-                module = MBMap_Table[i].EndAddr - MBMap_Table[i].StartAddr + MBMap_Table[i].Offset * 8;
+                lastIndex = MBMap_Table[i].EndAddr - MBMap_Table[i].StartAddr + MBMap_Table[i].Offset * 8;
                  // An area code not listed here leaves column 2 of the row empty.
                  switch(MBMap_Table[i].PLCDataArea)
                 {
                     case 0x81:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:I" + MBMap_Table[i].Offset.ToString() + ".0~" + (module / 8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:I" + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex / 8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x82:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:Q" + MBMap_Table[i].Offset.ToString() + ".0~" + (module / 8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:Q" + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex / 8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x83:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:M" + MBMap_Table[i].Offset.ToString()+ ".0~" + (module /8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:M" + MBMap_Table[i].Offset.ToString()+ ".0~" + (lastIndex /8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x84:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:DB" + MBMap_Table[i].DBNo.ToString() + ".DBX" + MBMap_Table[i].Offset.ToString() + ".0~" + (module / 8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:DB" + MBMap_Table[i].DBNo.ToString() + ".DBX" + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex / 8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x04:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:S" + MBMap_Table[i].Offset + ".0~" + (module / 8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:S" + MBMap_Table[i].Offset + ".0~" + (lastIndex / 8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x05:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SM" + MBMap_Table[i].Offset.ToString() + ".0~" + (module /8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SM" + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex /8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x06:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AI"  + MBMap_Table[i].Offset.ToString() + ".0~" + (module / 8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AI"  + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex / 8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x07:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AQ" + MBMap_Table[i].Offset.ToString() + ".0~" + (module /8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AQ" + MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex /8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     case 0x80:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:PW"+ MBMap_Table[i].Offset.ToString() + ".0~" + (module /8).ToString() + "." + (module % 8).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:PW"+ MBMap_Table[i].Offset.ToString() + ".0~" + (lastIndex /8).ToString() + "." + (lastIndex % 8).ToString();
                         break;
                     default:
                         break;
@@ -58,36 +58,36 @@ namespace TorneNia
                 // Register areas: each register takes two bytes, so the shown end is the byte
                 // where the last word starts. Start 0, End 9, Offset 100 gives 9 * 2 + 100 = 118,
                 // shown as IW100~118.
-                module = MBMap_Table[i].EndAddr - MBMap_Table[i].StartAddr;
+                lastIndex = MBMap_Table[i].EndAddr - MBMap_Table[i].StartAddr;
                 uint offset=MBMap_Table[i].Offset;
                  switch(MBMap_Table[i].PLCDataArea)
                 {
                     case 0x81:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:IW" + offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:IW" + offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x82:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:QW" + offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:QW" + offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x83:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:MW"  + offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:MW"  + offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x84:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:DB"+ MBMap_Table[i].DBNo.ToString()+ ".DBW"+ offset.ToString()+"~"+ (module *2+offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:DB"+ MBMap_Table[i].DBNo.ToString()+ ".DBW"+ offset.ToString()+"~"+ (lastIndex *2+offset).ToString();
                         break;
                     case 0x04:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SW"+ offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SW"+ offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x05:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SMW"  + offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:SMW"  + offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x06:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AIW" + offset.ToString()+ "~" + (module *2+offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AIW" + offset.ToString()+ "~" + (lastIndex *2+offset).ToString();
                         break;
                     case 0x07:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AQW"+ offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:AQW"+ offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     case 0x80:
-                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:PW" + offset.ToString()+ "~" + (module * 2 + offset).ToString();
+                        dataGridView_Modbus.Rows[index].Cells[2].Value = "S7:PW" + offset.ToString()+ "~" + (lastIndex * 2 + offset).ToString();
                         break;
                     default:
                         break;
@@ -266,9 +266,8 @@ namespace TorneNia
                 // 255. Only a free slot gets a tree node, so reconfiguring an existing client adds
                 // no second node. The text must stay "客户机" plus the ID, because
                 // treeView1_MouseDown matches these exact strings to attach the client menu.
-                string tmp = "客户机" + TCPClient_ID.ToString();
                 //加入树中的“PLUS客户机”
-                newtn = new TreeNode(tmp);
+                newtn = new TreeNode("客户机" + TCPClient_ID.ToString());
                 // Clients are added under the fourth root node.
                 this.treeView1.Nodes[3].Nodes.Add(newtn);
                 // 0 marks the slot as in use for the create loop and for later calls with this ID.
@@ -435,7 +434,7 @@ namespace TorneNia
                 // then saves nothing.
                 if (TCPClientList[Selected_TCPClientID].LocalNetif == 255)
                 {
-                    TCPClientList[Selected_TCPClientID].LocalNetif = 0;
+                    TCPClientList[Selected_TCPClientID].LocalNetif = (uint)Netif_Sel.Netif_ETH;
                 }
             }
             FormS7_TCPClient TCPClientConfig = new FormS7_TCPClient(Selected_TCPClientID, 
