@@ -253,9 +253,9 @@ namespace TorneNia
                         break;
                 }
             }
-            catch (Exception l)
+            catch (Exception ex)
             {
-                MessageBox.Show(l.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
