@@ -31,7 +31,7 @@ namespace TorneNia
 				// to a single area prefix.
 				if (s7_DataArea != 132)
 				{
-					switch ((int)s7_DataArea)
+					switch (s7_DataArea)
 					{
 						case 129:
 							S7_sDataArea = "I";
@@ -78,19 +78,19 @@ namespace TorneNia
 						MB_sDataArea = "HoldingRegsiter";
 						break;
 				}
-				if (MBMasterCommandList[i].Transfer_Type == 2 && MBMasterCommandList[i].Transfer_Cnt > 1)
+				if (MBMasterCommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Word && MBMasterCommandList[i].Transfer_Cnt > 1)
 				{
 					// Word transfer. The S7 end is the byte offset plus 2 per extra word, while
 					// the Modbus end counts registers. For offset 10, count 4, Modbus offset 100
 					// this gives S7 "~16" and Modbus "~103".
-					S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + (MBMasterCommandList[i].Transfer_Cnt - 1u) * 2u);
-					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt - 1u);
+					S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + (MBMasterCommandList[i].Transfer_Cnt - 1) * 2);
+					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt - 1);
 				}
-				else if (MBMasterCommandList[i].Transfer_Type == 1)
+				else if (MBMasterCommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Bit)
 				{
 					if (MBMasterCommandList[i].Transfer_Cnt > 1)
 					{
-						S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + MBMasterCommandList[i].Transfer_Cnt - 1u);
+						S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + MBMasterCommandList[i].Transfer_Cnt - 1);
 					}
 					else
 					{
@@ -98,7 +98,7 @@ namespace TorneNia
 					}
 					// Byte transfer. One S7 byte spans 8 Modbus bits, so S7 offset 0, count 2,
 					// Modbus offset 0 gives S7 "~1" and Modbus "~15".
-					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt * 8u - 1u);
+					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt * 8 - 1);
 				}
 				else
 				{
@@ -108,79 +108,38 @@ namespace TorneNia
 				switch (MBMasterCommandList[i].Transfer_Type)
 				{
 					// Bit transfer shows a single byte.bit address with no range.
-					case 0:
+					case (uint)Command_Transfer_Type.Command_TransferType_Bits:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
 							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBX" + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
 						}
 						else
 						{
-							S7_Temp = string.Concat(new object[]
-							{
-								":",
-								S7_sDataArea,
-								MBMasterCommandList[i].S7_ByteOffset,
-								".",
-								MBMasterCommandList[i].S7_BitOffset
-							});
+							S7_Temp = ":" + S7_sDataArea + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
 						}
-						MB_Temp = string.Concat(new object[]
-						{
-							":",
-							MB_sDataArea,
-							":",
-							MBMasterCommandList[i].MB_Offset
-						});
+						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset;
 						break;
-					case 1:
+					case (uint)Command_Transfer_Type.Command_TransferType_Bit:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
 							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBB" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
 						}
 						else
 						{
-							S7_Temp = string.Concat(new object[]
-							{
-								":",
-								S7_sDataArea,
-								"B",
-								MBMasterCommandList[i].S7_ByteOffset,
-								S7_Cnt
-							});
+							S7_Temp = ":" + S7_sDataArea + "B" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
 						}
-						MB_Temp = string.Concat(new object[]
-						{
-							":",
-							MB_sDataArea,
-							":",
-							MBMasterCommandList[i].MB_Offset,
-							MB_Cnt
-						});
+						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_Cnt;
 						break;
-					case 2:
+					case (uint)Command_Transfer_Type.Command_TransferType_Word:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
 							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBW" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
 						}
 						else
 						{
-							S7_Temp = string.Concat(new object[]
-							{
-								":",
-								S7_sDataArea,
-								"W",
-								MBMasterCommandList[i].S7_ByteOffset,
-								S7_Cnt
-							});
+							S7_Temp = ":" + S7_sDataArea + "W" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
 						}
-						MB_Temp = string.Concat(new object[]
-						{
-							":",
-							MB_sDataArea,
-							":",
-							MBMasterCommandList[i].MB_Offset,
-							MB_Cnt
-						});
+						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_Cnt;
 						break;
 				}
                 dataGridView_MBMasterCommand.Rows[index].Cells[1].Value = "S7:" + MBMasterCommandList[i].S7_PLCAddr + S7_Temp;
@@ -256,7 +215,7 @@ namespace TorneNia
 				// Accept only a frame whose big-endian length in bytes 2 and 3 equals the received
 				// length and whose fixed header bytes match. Anything else is dropped without
 				// touching the grid.
-				if (((int)buffer[2] << 8 | (int)buffer[3]) == buffer.Length && buffer[0] == 255 && buffer[1] == 0 && buffer[4] == 0 && buffer[5] == 22 && buffer[6] == 82)
+				if ((buffer[2] << 8 | buffer[3]) == buffer.Length && buffer[0] == 255 && buffer[1] == 0 && buffer[4] == 0 && buffer[5] == 22 && buffer[6] == 82)
 				{
 					toolStripProgressBar_MBCommand.Value = 100;
 					int row = 0;
