@@ -111,10 +111,10 @@ namespace TorneNia
         //判断IP是否在同一网段
         public bool IsSameLanNet(IPAddress ipA, IPAddress ipB, IPAddress Mask)
         {
-            UInt32 ipAddress = System.BitConverter.ToUInt32(Mask.GetAddressBytes(), 0);
+            UInt32 mask_32 = System.BitConverter.ToUInt32(Mask.GetAddressBytes(), 0);
             UInt32 ipA_32 = System.BitConverter.ToUInt32(ipA.GetAddressBytes(), 0);
             UInt32 ipB_32 = System.BitConverter.ToUInt32(ipB.GetAddressBytes(), 0);
-            if ((ipA_32 & ipAddress) == (ipB_32 & ipAddress))
+            if ((ipA_32 & mask_32) == (ipB_32 & mask_32))
             {
                 return true;
             }
@@ -137,10 +137,10 @@ namespace TorneNia
                         }
                     }
                     string local_string = Netif_IP[toolStripComboBox_Netif.SelectedIndex];
-                    IPAddress pc = IPAddress.Parse(listView_Main.Items[i].SubItems[7].Text);
+                    IPAddress device = IPAddress.Parse(listView_Main.Items[i].SubItems[7].Text);
                     IPAddress local = IPAddress.Parse(local_string);
                     IPAddress mask = IPAddress.Parse(listView_Main.Items[i].SubItems[8].Text);
-                    if (!IsSameLanNet(pc, local, mask))
+                    if (!IsSameLanNet(device, local, mask))
                     {
                         listView_Main.Items[i].BackColor = Color.Orange;
                     }
@@ -212,13 +212,12 @@ namespace TorneNia
                             Id_Addr = 0;
                         }
                         //获得设备名称
-                        byte[] TempChar = new byte[11 + Id_Addr];
+                        byte[] DevName = new byte[11 + Id_Addr];
                         //经过解析可以获得DevName、Id、Sn、FirVer、Msid、Mode、Mac、Ip、Sub、Gateway
-                        Array.Copy(received, 8, TempChar, 0, 11 + Id_Addr);
+                        Array.Copy(received, 8, DevName, 0, 11 + Id_Addr);
 
                         //获得设备唯一ID
-                        int Id = 0;
-                        Id = received[0x13 + Id_Addr];
+                        int Id = received[0x13 + Id_Addr];
                         Id = Id << 16;
                         Id = Id | (received[0x14 + Id_Addr] << 8) | received[0x15 + Id_Addr];
 
@@ -233,9 +232,9 @@ namespace TorneNia
                         }
                         DeviceCounter++;
                         toolStripStatusLabel_Message.Text = "搜索到" + DeviceCounter.ToString() + "设备！";
-                        //固件版本
-                        byte[] FirVer = new byte[4];
-                        Array.Copy(received, 30 + Id_Addr, FirVer, 0, 4);
+                        //OEM标识
+                        byte[] OEM = new byte[4];
+                        Array.Copy(received, 30 + Id_Addr, OEM, 0, 4);
                         //MSID
                         byte MSID = received[0x22 + Id_Addr];
                         string strMode;
@@ -276,54 +275,54 @@ namespace TorneNia
                             default: strMode = "未知"; break;
                         }
                         //如果参数大于9！
-                        byte[] Mac = new byte[8];
-                        Mac[1] = 0x2e;
-                        Mac[3] = 0x2e;
-                        Mac[5] = 0x2e;
+                        byte[] FirVer = new byte[8];
+                        FirVer[1] = 0x2e;
+                        FirVer[3] = 0x2e;
+                        FirVer[5] = 0x2e;
                         if (received[0x1a + Id_Addr] > 9)
                         {
-                            Mac[0] = received[0x1a + Id_Addr];
+                            FirVer[0] = received[0x1a + Id_Addr];
                         }
                         else
                         {
-                            Mac[0] = (byte)(received[0x1a + Id_Addr] + 0x30);
+                            FirVer[0] = (byte)(received[0x1a + Id_Addr] + 0x30);
                         }
 
                         if (received[0x1b + Id_Addr] > 9)
                         {
-                            Mac[2] = received[0x1b + Id_Addr];
+                            FirVer[2] = received[0x1b + Id_Addr];
                         }
                         else
                         {
-                            Mac[2] = (byte)(received[0x1b + Id_Addr] + 0x30);
+                            FirVer[2] = (byte)(received[0x1b + Id_Addr] + 0x30);
                         }
 
                         if (received[0x1c + Id_Addr] > 9)
                         {
-                            Mac[4] = received[0x1c + Id_Addr];
+                            FirVer[4] = received[0x1c + Id_Addr];
                         }
                         else
                         {
-                            Mac[4] = (byte)(received[0x1c + Id_Addr] + 0x30);
+                            FirVer[4] = (byte)(received[0x1c + Id_Addr] + 0x30);
                         }
 
                         if (received[0x1d + Id_Addr] > 9)
                         {
-                            Mac[6] = received[0x1d + Id_Addr];
+                            FirVer[6] = received[0x1d + Id_Addr];
                         }
                         else
                         {
-                            Mac[6] = (byte)(received[0x1d + Id_Addr] + 0x30);
+                            FirVer[6] = (byte)(received[0x1d + Id_Addr] + 0x30);
                         }
-                        Mac[7] = 0;
+                        FirVer[7] = 0;
 
                         //显示结果
                         ListViewItem lvItem = new ListViewItem();
-                        lvItem.Text = System.Text.Encoding.Default.GetString(TempChar);//设备名称
+                        lvItem.Text = System.Text.Encoding.Default.GetString(DevName);//设备名称
                         lvItem.SubItems.Add(Id.ToString());		//唯一ID
                         lvItem.SubItems.Add(String.Format("{0:D2}{1:D2}.{2:D2}.{3:D2}", received[0x16 + Id_Addr], received[0x17 + Id_Addr], received[0x18 + Id_Addr], received[0x19 + Id_Addr]));	//出厂年月
-                        lvItem.SubItems.Add(System.Text.Encoding.Default.GetString(Mac));	//固件版本
-                        lvItem.SubItems.Add(System.Text.Encoding.Default.GetString(FirVer));	//OEM标识
+                        lvItem.SubItems.Add(System.Text.Encoding.Default.GetString(FirVer));	//固件版本
+                        lvItem.SubItems.Add(System.Text.Encoding.Default.GetString(OEM));	//OEM标识
                         lvItem.SubItems.Add(strMode);	//协议
                         lvItem.SubItems.Add(String.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}", received[0x23 + Id_Addr], received[0x24 + Id_Addr], received[0x25 + Id_Addr], received[0x26 + Id_Addr], received[0x27 + Id_Addr], received[0x28 + Id_Addr]));	//MAC地址
                         lvItem.SubItems.Add(String.Format("{0:D}.{1:D}.{2:D}.{3:D}", received[0x29 + Id_Addr], received[0x2a + Id_Addr], received[0x2b + Id_Addr], received[0x2c + Id_Addr]));	//IP地址
@@ -430,11 +429,11 @@ namespace TorneNia
             //隐藏用于判断设备类型的MSID
             if (DeviceType == "工业远程网关")
             {
-                lvItem.SubItems.Add(((int)254).ToString());	//MSID
+                lvItem.SubItems.Add(254.ToString());	//MSID
             }
             else
             {
-                lvItem.SubItems.Add(((int)16).ToString());	//MSID
+                lvItem.SubItems.Add(16.ToString());	//MSID
             }
             listView_Main.Columns[10].Width = 0;
             listView_Main.BeginUpdate();
