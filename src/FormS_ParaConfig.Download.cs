@@ -30,39 +30,35 @@ namespace TorneNia
             DownParaConfig_TCPClient_Command[9] = Convert.ToByte(TCPClientList[ID].Client_ID);
             DownParaConfig_TCPClient_Command[10] = Convert.ToByte(TCPClientList[ID].Link_Type);
             //远端IP
-            Byte[] comIP = (System.Net.IPAddress.Parse(TCPClientList[ID].Remote_IP)).GetAddressBytes();
-            DownParaConfig_TCPClient_Command[11] = comIP[0];
-            DownParaConfig_TCPClient_Command[12] = comIP[1];
-            DownParaConfig_TCPClient_Command[13] = comIP[2];
-            DownParaConfig_TCPClient_Command[14] = comIP[3];
+            Byte[] remoteIP = (System.Net.IPAddress.Parse(TCPClientList[ID].Remote_IP)).GetAddressBytes();
+            DownParaConfig_TCPClient_Command[11] = remoteIP[0];
+            DownParaConfig_TCPClient_Command[12] = remoteIP[1];
+            DownParaConfig_TCPClient_Command[13] = remoteIP[2];
+            DownParaConfig_TCPClient_Command[14] = remoteIP[3];
             //远程端口号
-            UInt32 comU;
-            comU = TCPClientList[ID].Remote_Port;
+            UInt32 remotePort = TCPClientList[ID].Remote_Port;
             // 16-bit fields are sent high byte first. Bits above 0xFFFF are dropped without any
             // error, so 0x12345 goes out as 0x23 0x45.
-            DownParaConfig_TCPClient_Command[15] = Convert.ToByte((comU & 0xffff) >> 8);
-            DownParaConfig_TCPClient_Command[16] = Convert.ToByte(comU & 0xff);
+            DownParaConfig_TCPClient_Command[15] = Convert.ToByte((remotePort & 0xffff) >> 8);
+            DownParaConfig_TCPClient_Command[16] = Convert.ToByte(remotePort & 0xff);
 
 
-            UInt32 comU2;
-            comU2 = TCPClientList[ID].Link_TimeOut;
-            DownParaConfig_TCPClient_Command[17] = Convert.ToByte((comU2 & 0xffff) >> 8);
-            DownParaConfig_TCPClient_Command[18] = Convert.ToByte(comU2 & 0xff);
+            UInt32 linkTimeOut = TCPClientList[ID].Link_TimeOut;
+            DownParaConfig_TCPClient_Command[17] = Convert.ToByte((linkTimeOut & 0xffff) >> 8);
+            DownParaConfig_TCPClient_Command[18] = Convert.ToByte(linkTimeOut & 0xff);
 
-            UInt32 comU3;
-            comU3 = TCPClientList[ID].Local_TSAP;
-            DownParaConfig_TCPClient_Command[19] = Convert.ToByte((comU3 & 0xffff) >> 8);
-            DownParaConfig_TCPClient_Command[20] = Convert.ToByte(comU3 & 0xff);
+            UInt32 localTSAP = TCPClientList[ID].Local_TSAP;
+            DownParaConfig_TCPClient_Command[19] = Convert.ToByte((localTSAP & 0xffff) >> 8);
+            DownParaConfig_TCPClient_Command[20] = Convert.ToByte(localTSAP & 0xff);
 
-            UInt32 comU4;
-            comU4 = TCPClientList[ID].Remote_TSAP;
-            DownParaConfig_TCPClient_Command[21] = Convert.ToByte((comU4 & 0xffff) >> 8);
-            DownParaConfig_TCPClient_Command[22] = Convert.ToByte(comU4 & 0xff);
+            UInt32 remoteTSAP = TCPClientList[ID].Remote_TSAP;
+            DownParaConfig_TCPClient_Command[21] = Convert.ToByte((remoteTSAP & 0xffff) >> 8);
+            DownParaConfig_TCPClient_Command[22] = Convert.ToByte(remoteTSAP & 0xff);
 
             DownParaConfig_TCPClient_Command[23] = Convert.ToByte(TCPClientList[ID].Command_Counter);
 
             // ProtoType 1 sends 0x4D, and any other value sends 0xff.
-            if (TCPClientList[ID].ProtoType == 1)
+            if (TCPClientList[ID].ProtoType == (uint)Device_ProtoType.ProtoType_ModbusTCP)
             {
                 DownParaConfig_TCPClient_Command[24] = 0x4D;
             }
@@ -92,24 +88,21 @@ namespace TorneNia
                 DownParaConfig_TCPClient_Command[31 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Transfer_Type);
                 //传输超时
 
-                UInt32 comUU;
-                comUU = TCPClientList[ID].CommandList[i].Transfer_TimeOut;
-                DownParaConfig_TCPClient_Command[32 + j] = Convert.ToByte((comUU & 0xffff) >> 8);
-                DownParaConfig_TCPClient_Command[33 + j] = Convert.ToByte(comUU & 0xff);
+                UInt32 transferTimeOut = TCPClientList[ID].CommandList[i].Transfer_TimeOut;
+                DownParaConfig_TCPClient_Command[32 + j] = Convert.ToByte((transferTimeOut & 0xffff) >> 8);
+                DownParaConfig_TCPClient_Command[33 + j] = Convert.ToByte(transferTimeOut & 0xff);
                 //本地PLC地址
                 DownParaConfig_TCPClient_Command[34 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Local_PLCAddr);
                 //本地数据区域
                 DownParaConfig_TCPClient_Command[35 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Local_DataArea);
                 //本地DB号
-                UInt32 comUU2;
-                comUU2 = TCPClientList[ID].CommandList[i].Local_DBNo;
-                DownParaConfig_TCPClient_Command[36 + j] = Convert.ToByte((comUU2 & 0xffff) >> 8);
-                DownParaConfig_TCPClient_Command[37 + j] = Convert.ToByte(comUU2 & 0xff);
+                UInt32 localDBNo = TCPClientList[ID].CommandList[i].Local_DBNo;
+                DownParaConfig_TCPClient_Command[36 + j] = Convert.ToByte((localDBNo & 0xffff) >> 8);
+                DownParaConfig_TCPClient_Command[37 + j] = Convert.ToByte(localDBNo & 0xff);
                 //本地字节偏移
-                UInt32 comUU3;
-                comUU3 = TCPClientList[ID].CommandList[i].Local_ByteOffset;
-                DownParaConfig_TCPClient_Command[38 + j] = Convert.ToByte((comUU3 & 0xffff) >> 8);
-                DownParaConfig_TCPClient_Command[39 + j] = Convert.ToByte(comUU3 & 0xff);
+                UInt32 localByteOffset = TCPClientList[ID].CommandList[i].Local_ByteOffset;
+                DownParaConfig_TCPClient_Command[38 + j] = Convert.ToByte((localByteOffset & 0xffff) >> 8);
+                DownParaConfig_TCPClient_Command[39 + j] = Convert.ToByte(localByteOffset & 0xff);
                 //本地位偏移
                 DownParaConfig_TCPClient_Command[40 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Local_BitOffset);
                 //远程PLC的地址
@@ -117,15 +110,13 @@ namespace TorneNia
                 //远程数据区域
                 DownParaConfig_TCPClient_Command[42 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Remote_DataArea);
                 //远程DB号
-                UInt32 comUU4;
-                comUU4 = TCPClientList[ID].CommandList[i].Remote_DBNo;
-                DownParaConfig_TCPClient_Command[43 + j] = Convert.ToByte((comUU4 & 0xffff) >> 8);
-                DownParaConfig_TCPClient_Command[44 + j] = Convert.ToByte(comUU4 & 0xff);
+                UInt32 remoteDBNo = TCPClientList[ID].CommandList[i].Remote_DBNo;
+                DownParaConfig_TCPClient_Command[43 + j] = Convert.ToByte((remoteDBNo & 0xffff) >> 8);
+                DownParaConfig_TCPClient_Command[44 + j] = Convert.ToByte(remoteDBNo & 0xff);
                 //远程字节偏移
-                UInt32 comUU5;
-                comUU5 = TCPClientList[ID].CommandList[i].Remote_ByteOffset;
-                DownParaConfig_TCPClient_Command[45 + j] = Convert.ToByte((comUU5 & 0xffff) >> 8);
-                DownParaConfig_TCPClient_Command[46 + j] = Convert.ToByte(comUU5 & 0xff);
+                UInt32 remoteByteOffset = TCPClientList[ID].CommandList[i].Remote_ByteOffset;
+                DownParaConfig_TCPClient_Command[45 + j] = Convert.ToByte((remoteByteOffset & 0xffff) >> 8);
+                DownParaConfig_TCPClient_Command[46 + j] = Convert.ToByte(remoteByteOffset & 0xff);
                 //远程位偏移
                 DownParaConfig_TCPClient_Command[47 + j] = Convert.ToByte(TCPClientList[ID].CommandList[i].Remote_BitOffset);
                 i++;
@@ -158,24 +149,21 @@ namespace TorneNia
                 DownParaConfig_MBMaster_Command[11 + j] = Convert.ToByte(MBMasterCommandList[i].Transfer_Type);
                 //传输超时
 
-                UInt32 comUU;
-                comUU = MBMasterCommandList[i].Transfer_TimeOut;
-                DownParaConfig_MBMaster_Command[12 + j] = Convert.ToByte((comUU & 0xffff) >> 8);
-                DownParaConfig_MBMaster_Command[13 + j] = Convert.ToByte(comUU & 0xff);
+                UInt32 transferTimeOut = MBMasterCommandList[i].Transfer_TimeOut;
+                DownParaConfig_MBMaster_Command[12 + j] = Convert.ToByte((transferTimeOut & 0xffff) >> 8);
+                DownParaConfig_MBMaster_Command[13 + j] = Convert.ToByte(transferTimeOut & 0xff);
                 //S7 PLC地址
                 DownParaConfig_MBMaster_Command[14 + j] = Convert.ToByte(MBMasterCommandList[i].S7_PLCAddr);
                 //S7 数据区域
                 DownParaConfig_MBMaster_Command[15 + j] = Convert.ToByte(MBMasterCommandList[i].S7_DataArea);
                 //S7 DB号
-                UInt32 comUU2;
-                comUU2 = MBMasterCommandList[i].S7_DBNo;
-                DownParaConfig_MBMaster_Command[16 + j] = Convert.ToByte((comUU2 & 0xffff) >> 8);
-                DownParaConfig_MBMaster_Command[17 + j] = Convert.ToByte(comUU2 & 0xff);
+                UInt32 s7DBNo = MBMasterCommandList[i].S7_DBNo;
+                DownParaConfig_MBMaster_Command[16 + j] = Convert.ToByte((s7DBNo & 0xffff) >> 8);
+                DownParaConfig_MBMaster_Command[17 + j] = Convert.ToByte(s7DBNo & 0xff);
                 //S7 字节偏移
-                UInt32 comUU3;
-                comUU3 = MBMasterCommandList[i].S7_ByteOffset;
-                DownParaConfig_MBMaster_Command[18 + j] = Convert.ToByte((comUU3 & 0xffff) >> 8);
-                DownParaConfig_MBMaster_Command[19 + j] = Convert.ToByte(comUU3 & 0xff);
+                UInt32 s7ByteOffset = MBMasterCommandList[i].S7_ByteOffset;
+                DownParaConfig_MBMaster_Command[18 + j] = Convert.ToByte((s7ByteOffset & 0xffff) >> 8);
+                DownParaConfig_MBMaster_Command[19 + j] = Convert.ToByte(s7ByteOffset & 0xff);
                 //S7 位偏移
                 DownParaConfig_MBMaster_Command[20 + j] = Convert.ToByte(MBMasterCommandList[i].S7_BitOffset);
 
@@ -184,10 +172,9 @@ namespace TorneNia
                 //MB 数据区域
                 DownParaConfig_MBMaster_Command[22 + j] = Convert.ToByte(MBMasterCommandList[i].MB_DataArea);
                 //MB 字节偏移
-                UInt32 comUU4;
-                comUU4 = MBMasterCommandList[i].MB_Offset;
-                DownParaConfig_MBMaster_Command[23 + j] = Convert.ToByte((comUU4 & 0xffff) >> 8);
-                DownParaConfig_MBMaster_Command[24 + j] = Convert.ToByte(comUU4 & 0xff);
+                UInt32 mbOffset = MBMasterCommandList[i].MB_Offset;
+                DownParaConfig_MBMaster_Command[23 + j] = Convert.ToByte((mbOffset & 0xffff) >> 8);
+                DownParaConfig_MBMaster_Command[24 + j] = Convert.ToByte(mbOffset & 0xff);
 
                 i++;
                 // Each Modbus master record is 17 bytes, at 8+j to 24+j. The last one (i = 71, j =
@@ -311,7 +298,7 @@ namespace TorneNia
 
         private void ReceiveCallback_Down(IAsyncResult res)
         {
-            UInt32 buf = 0;
+            UInt32 matched = 0;
             try
             {
                 // The reply is handled on the UI thread, which owns the controls and also runs
@@ -337,7 +324,7 @@ namespace TorneNia
                     && (receiveBytes[7] == 0x00)
                     )
                 {
-                    buf = 1;
+                    matched = 1;
                     // Stopping the timer keeps this step's timeout from starting a retry after its
                     // reply has arrived.
                     t.Enabled = false;
@@ -351,7 +338,7 @@ namespace TorneNia
                    && (receiveBytes[7] == 0x01)
                    )
                 {
-                    buf = 1;
+                    matched = 1;
                     t.Enabled = false;
                 }
                 else if ((len == receiveBytes.Length)
@@ -363,7 +350,7 @@ namespace TorneNia
                     && (receiveBytes[7] == UdpCommandCnt - 3)
                     )
                 {
-                    buf = 1;
+                    matched = 1;
                     t.Enabled = false;
                 }
                 else if ((len == receiveBytes.Length)
@@ -374,7 +361,7 @@ namespace TorneNia
                     && (receiveBytes[6] == 83)
                     )
                 {
-                    buf = 1;
+                    matched = 1;
                     t.Enabled = false;
                 }
 
@@ -386,7 +373,7 @@ namespace TorneNia
 
                 // A further packet goes out only after a matched reply while steps remain. A
                 // matched reply that brings the count to 0 ends the download.
-                if ((UdpCommandCnt > 0) && (buf == 1))
+                if ((UdpCommandCnt > 0) && (matched == 1))
                 {
                     IPEndPoint EP = new IPEndPoint(IPAddress.Parse(SelectIP), 25385);
                     // UdpCommandCnt counts down through the sequence, and the basic packet always
@@ -431,14 +418,14 @@ namespace TorneNia
                     udp.BeginReceive(new AsyncCallback(ReceiveCallback_Down), null);
 
                 }
-                else if (buf == 1)
+                else if (matched == 1)
                 {
                     button_DownPara.Enabled = true;
                     MessageBox.Show("配置参数下载成功！模块将重启，请等待模块重启后上载参数！", "成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
                 }
             }
-            catch (Exception err3)
+            catch (Exception)
             {
                 button_DownPara.Enabled = true;
             }
@@ -522,7 +509,7 @@ namespace TorneNia
         //export the settings to a bin file
         private void toolStripButton_AllExport_Click(object sender, EventArgs e)
         {
-            BinaryWriter br = null;
+            BinaryWriter bw = null;
             try
             {
                 if (saveFileDialog_AllExport.ShowDialog() == DialogResult.OK)
@@ -530,13 +517,13 @@ namespace TorneNia
                     // Packets are written whole, headers included, in download order: basic,
                     // Modbus map, then for PLUS_Flag 1 or 2 the eight clients and the Modbus
                     // master block.
-                    br = new BinaryWriter(new FileStream(saveFileDialog_AllExport.FileName, System.IO.FileMode.Create));
+                    bw = new BinaryWriter(new FileStream(saveFileDialog_AllExport.FileName, System.IO.FileMode.Create));
 
                     Para_Load_Basic();
-                    br.Write(DownParaConfig_Basic_Command, 0, DownParaConfig_Basic_Command.Length);
+                    bw.Write(DownParaConfig_Basic_Command, 0, DownParaConfig_Basic_Command.Length);
 
                     Para_Load_MBMap();
-                    br.Write(DownParaConfig_ModbusMap_Command, 0, DownParaConfig_ModbusMap_Command.Length);
+                    bw.Write(DownParaConfig_ModbusMap_Command, 0, DownParaConfig_ModbusMap_Command.Length);
 
                     // Export includes the client and master blocks for PLUS_Flag 1, although a
                     // PLUS_Flag 1 download sends only the map and basic packets.
@@ -547,13 +534,13 @@ namespace TorneNia
                         for (UInt32 i = 0; i < 8; i++)
                         {
                             Para_Load_TCPClient(i);
-                            br.Write(DownParaConfig_TCPClient_Command, 0, DownParaConfig_TCPClient_Command.Length);
+                            bw.Write(DownParaConfig_TCPClient_Command, 0, DownParaConfig_TCPClient_Command.Length);
                         }
                         Para_Load_MBCommand();
-                        br.Write(DownParaConfig_MBMaster_Command, 0, DownParaConfig_MBMaster_Command.Length);
+                        bw.Write(DownParaConfig_MBMaster_Command, 0, DownParaConfig_MBMaster_Command.Length);
                     }
-                    br.Flush();
-                    br.Close();
+                    bw.Flush();
+                    bw.Close();
                     MessageBox.Show("导出配置成功！请妥善保存配置文件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -564,7 +551,7 @@ namespace TorneNia
             finally
             {
                 // A packet builder that throws leaves the file half written: it is closed all the same.
-                if (br != null) br.Close();
+                if (bw != null) bw.Close();
             }
 
         }
