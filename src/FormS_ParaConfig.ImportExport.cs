@@ -31,10 +31,10 @@ namespace TorneNia
                         fs1.Read(ParaConfigData, 0, ParaConfigData.Length);
                         fs1.Close();
 
-                        // RQ holds a raw selector byte that is mapped to a combo box index by a
-                        // switch.
-                        byte RQ;
-                        uint tempvalue1, tempvalue2;
+                        // selectorCode holds a raw selector byte that is mapped to a combo box
+                        // index by a switch.
+                        byte selectorCode;
+                        uint tempvalue, MBPort;
 
                         //导入公共参数
                         if ((ParaConfigData[0] == 0x00) && (ParaConfigData[1] == 0xff) && (ParaConfigData[2] == 0x01)
@@ -68,8 +68,8 @@ namespace TorneNia
                             // index. The switch maps codes 0..5 and 10..16 to positions in the
                             // list, for example code 5 to index 11 and code 13 to index 8. An
                             // unknown code falls back to index 3, the same as code 0.
-                            RQ = ParaConfigData[49];
-                            switch (RQ)
+                            selectorCode = ParaConfigData[49];
+                            switch (selectorCode)
                             {
                                 case 0:
                                     comboBox_ExterBusBaud.SelectedIndex = 3;
@@ -145,21 +145,21 @@ namespace TorneNia
                             // This value is stored low byte first, unlike the ports below. For
                             // example, [54]=0x1E and [55]=0x00 give 30. Anything above 500 is
                             // replaced by 30.
-                            tempvalue1 = ((uint)ParaConfigData[55] << 8) | ParaConfigData[54];
-                            if (tempvalue1 > 500)
+                            tempvalue = ((uint)ParaConfigData[55] << 8) | ParaConfigData[54];
+                            if (tempvalue > 500)
                             {
-                                tempvalue1 = 30;
+                                tempvalue = 30;
                             }
-                            numericUpDown_ExtBusSynTime.Value = tempvalue1;
+                            numericUpDown_ExtBusSynTime.Value = tempvalue;
 
                             // This is also low byte first. Values outside 1000..10000 are replaced
                             // by 3000, so the NumericUpDown is not given a value it may reject.
-                            tempvalue1 = ((uint)ParaConfigData[57] << 8) | ParaConfigData[56];
-                            if ((tempvalue1 > 10000) || (tempvalue1 < 1000))
+                            tempvalue = ((uint)ParaConfigData[57] << 8) | ParaConfigData[56];
+                            if ((tempvalue > 10000) || (tempvalue < 1000))
                             {
-                                tempvalue1 = 3000;
+                                tempvalue = 3000;
                             }
-                            numericUpDown_ExtBusTimeOut.Value = tempvalue1;
+                            numericUpDown_ExtBusTimeOut.Value = tempvalue;
 
                             ipTextBox_IP.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", ParaConfigData[24], ParaConfigData[25], ParaConfigData[26], ParaConfigData[27]);
                             ipTextBox_MK.Value = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", ParaConfigData[28], ParaConfigData[29], ParaConfigData[30], ParaConfigData[31]);
@@ -167,12 +167,12 @@ namespace TorneNia
 
                             // Ports are stored high byte first. For example, [36]=0x01 and
                             // [37]=0xF6 give 502.
-                            tempvalue1 = ParaConfigData[36];
-                            tempvalue1 = ((tempvalue1 << 8) | ParaConfigData[37]);
-                            tempvalue2 = ParaConfigData[38];
-                            tempvalue2 = ((tempvalue2 << 8) | ParaConfigData[39]);
-                            textBox_ServerPort.Text = tempvalue1.ToString();
-                            textBox_MBPort.Text = tempvalue2.ToString();
+                            tempvalue = ParaConfigData[36];
+                            tempvalue = ((tempvalue << 8) | ParaConfigData[37]);
+                            MBPort = ParaConfigData[38];
+                            MBPort = ((MBPort << 8) | ParaConfigData[39]);
+                            textBox_ServerPort.Text = tempvalue.ToString();
+                            textBox_MBPort.Text = MBPort.ToString();
 
                             // The Wi-Fi tab is attached only when this marker byte is present.
                             // Otherwise, setting Parent to null removes the tab from the tab
@@ -209,8 +209,8 @@ namespace TorneNia
 
                                 // Only codes 0..3 change the selection. Other values leave the
                                 // combo box as it was.
-                                RQ = ParaConfigData[300];
-                                switch (RQ)
+                                selectorCode = ParaConfigData[300];
+                                switch (selectorCode)
                                 {
                                     case 0:
                                         comboBox_APAES.SelectedIndex = 0;
@@ -257,8 +257,8 @@ namespace TorneNia
                                 Array.Copy(ParaConfigData, 117, textBuffer, 0, 65);
                                 textBox_StaPW.Text = System.Text.Encoding.Default.GetString(textBuffer);
 
-                                RQ = ParaConfigData[182];
-                                switch (RQ)
+                                selectorCode = ParaConfigData[182];
+                                switch (selectorCode)
                                 {
                                     case 0:
                                         comboBox_StaAES.SelectedIndex = 0;
@@ -281,10 +281,10 @@ namespace TorneNia
                         }
 
                         //导入Modbus映射表
-                        byte[] tempdata1 = new byte[392];
-                        Array.Copy(ParaConfigData, 332, tempdata1, 0, tempdata1.Length);
-                        if ((tempdata1[0] == 0x00) && (tempdata1[1] == 0xff) && (tempdata1[2] == 0x01) && (tempdata1[3] == 0x4C)
-                            && (tempdata1[4] == 0x53) && (tempdata1[5] == 0x00) && (tempdata1[6] == 0x53) && (tempdata1[7] == 0x01))
+                        byte[] mapBlock = new byte[392];
+                        Array.Copy(ParaConfigData, 332, mapBlock, 0, mapBlock.Length);
+                        if ((mapBlock[0] == 0x00) && (mapBlock[1] == 0xff) && (mapBlock[2] == 0x01) && (mapBlock[3] == 0x4C)
+                            && (mapBlock[4] == 0x53) && (mapBlock[5] == 0x00) && (mapBlock[6] == 0x53) && (mapBlock[7] == 0x01))
                         {
                             // Entries are read until the first one whose ID byte differs from its
                             // position or whose data area byte is 0. k then equals the number of
@@ -294,20 +294,20 @@ namespace TorneNia
                             int n = 0;
                             for (k = 0; k < 32; k++)
                             {
-                                if ((tempdata1[8 + n] != k) || (tempdata1[14 + n] == 0))
+                                if ((mapBlock[8 + n] != k) || (mapBlock[14 + n] == 0))
                                 {
                                     break;
                                 }
-                                MBMap_Table[k].ID = tempdata1[8 + n];
-                                MBMap_Table[k].MBType = tempdata1[9 + n];
+                                MBMap_Table[k].ID = mapBlock[8 + n];
+                                MBMap_Table[k].MBType = mapBlock[9 + n];
                                 // Addresses and DB numbers are two bytes, high first. Offset is
                                 // three bytes, high first. For example, 0x01,0x02,0x03 give
                                 // 0x010203 = 66051.
-                                MBMap_Table[k].StartAddr = ((uint)tempdata1[10 + n] << 8) | tempdata1[11 + n];
-                                MBMap_Table[k].EndAddr = ((uint)tempdata1[12 + n] << 8) | tempdata1[13 + n];
-                                MBMap_Table[k].PLCDataArea = tempdata1[14 + n];
-                                MBMap_Table[k].DBNo = ((uint)tempdata1[15 + n] << 8) | tempdata1[16 + n];
-                                MBMap_Table[k].Offset = ((uint)tempdata1[17 + n] << 16) | ((uint)tempdata1[18 + n] << 8) | tempdata1[19 + n];
+                                MBMap_Table[k].StartAddr = ((uint)mapBlock[10 + n] << 8) | mapBlock[11 + n];
+                                MBMap_Table[k].EndAddr = ((uint)mapBlock[12 + n] << 8) | mapBlock[13 + n];
+                                MBMap_Table[k].PLCDataArea = mapBlock[14 + n];
+                                MBMap_Table[k].DBNo = ((uint)mapBlock[15 + n] << 8) | mapBlock[16 + n];
+                                MBMap_Table[k].Offset = ((uint)mapBlock[17 + n] << 16) | ((uint)mapBlock[18 + n] << 8) | mapBlock[19 + n];
                                 n = n + 12;
                             }
                             ID_Counter = (uint)k;
@@ -319,54 +319,54 @@ namespace TorneNia
                         if (PLUS_Flag == 0x01 || PLUS_Flag == 0x02)
                         {
                             //TCP参数读取
-                            byte[] tempdata2 = new byte[508];
+                            byte[] clientBlock = new byte[508];
                             for (int k = 0; k < 8; k++)
                             {
-                                Array.Copy(ParaConfigData, 724 + (k * 508), tempdata2, 0, tempdata2.Length);
-                                if ((tempdata2[0] == 0x00) && (tempdata2[1] == 0xff) && (tempdata2[2] == 0x01) && (tempdata2[3] == 0xFC)
-                                    && (tempdata2[4] == 0x53) && (tempdata2[5] == 0x12) && (tempdata2[6] == 0x53)
-                                    && ((tempdata2[7] >= 0x00) && (tempdata2[7] <= 0x07)))
+                                Array.Copy(ParaConfigData, 724 + (k * 508), clientBlock, 0, clientBlock.Length);
+                                if ((clientBlock[0] == 0x00) && (clientBlock[1] == 0xff) && (clientBlock[2] == 0x01) && (clientBlock[3] == 0xFC)
+                                    && (clientBlock[4] == 0x53) && (clientBlock[5] == 0x12) && (clientBlock[6] == 0x53)
+                                    && ((clientBlock[7] >= 0x00) && (clientBlock[7] <= 0x07)))
                                 {
                                     // The target slot comes from byte 7, limited to 0..7 by the
                                     // header test, not from the loop index. A block therefore
                                     // lands in the slot it names. A block whose header fails
                                     // leaves its slot unchanged.
-                                    uint TCPClientID = tempdata2[7];
-                                    TCPClientList[TCPClientID].TCPClient_Existence = tempdata2[8];
-                                    TCPClientList[TCPClientID].Client_ID = tempdata2[9];
-                                    TCPClientList[TCPClientID].Link_Type = tempdata2[10];
-                                    TCPClientList[TCPClientID].Remote_IP = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", tempdata2[11], tempdata2[12], tempdata2[13], tempdata2[14]);
+                                    uint TCPClientID = clientBlock[7];
+                                    TCPClientList[TCPClientID].TCPClient_Existence = clientBlock[8];
+                                    TCPClientList[TCPClientID].Client_ID = clientBlock[9];
+                                    TCPClientList[TCPClientID].Link_Type = clientBlock[10];
+                                    TCPClientList[TCPClientID].Remote_IP = string.Format("{0:D}.{1:D}.{2:D}.{3:D}", clientBlock[11], clientBlock[12], clientBlock[13], clientBlock[14]);
                                     // Port, link timeout and both TSAPs are two bytes, high first.
-                                    TCPClientList[TCPClientID].Remote_Port = tempdata2[15];
-                                    TCPClientList[TCPClientID].Remote_Port = (TCPClientList[TCPClientID].Remote_Port << 8) | tempdata2[16];
-                                    TCPClientList[TCPClientID].Link_TimeOut = tempdata2[17];
-                                    TCPClientList[TCPClientID].Link_TimeOut = (TCPClientList[TCPClientID].Link_TimeOut << 8) | tempdata2[18];
-                                    TCPClientList[TCPClientID].Local_TSAP = tempdata2[19];
-                                    TCPClientList[TCPClientID].Local_TSAP = (TCPClientList[TCPClientID].Local_TSAP << 8) | tempdata2[20];
-                                    TCPClientList[TCPClientID].Remote_TSAP = tempdata2[21];
-                                    TCPClientList[TCPClientID].Remote_TSAP = (TCPClientList[TCPClientID].Remote_TSAP << 8) | tempdata2[22];
+                                    TCPClientList[TCPClientID].Remote_Port = clientBlock[15];
+                                    TCPClientList[TCPClientID].Remote_Port = (TCPClientList[TCPClientID].Remote_Port << 8) | clientBlock[16];
+                                    TCPClientList[TCPClientID].Link_TimeOut = clientBlock[17];
+                                    TCPClientList[TCPClientID].Link_TimeOut = (TCPClientList[TCPClientID].Link_TimeOut << 8) | clientBlock[18];
+                                    TCPClientList[TCPClientID].Local_TSAP = clientBlock[19];
+                                    TCPClientList[TCPClientID].Local_TSAP = (TCPClientList[TCPClientID].Local_TSAP << 8) | clientBlock[20];
+                                    TCPClientList[TCPClientID].Remote_TSAP = clientBlock[21];
+                                    TCPClientList[TCPClientID].Remote_TSAP = (TCPClientList[TCPClientID].Remote_TSAP << 8) | clientBlock[22];
                                     // The command count cannot exceed the 24 command slots. A
                                     // larger value becomes 0.
-                                    if (tempdata2[23] > 24)
+                                    if (clientBlock[23] > 24)
                                     {
-                                        tempdata2[23] = 0;
+                                        clientBlock[23] = 0;
                                     }
-                                    TCPClientList[TCPClientID].Command_Counter = tempdata2[23];
+                                    TCPClientList[TCPClientID].Command_Counter = clientBlock[23];
 
                                     // This single byte selects ProtoType 1. Any other value gives
                                     // 0.
-                                    if (tempdata2[24] == 0x4D)
+                                    if (clientBlock[24] == 0x4D)
                                     {
-                                        TCPClientList[TCPClientID].ProtoType = 1;
+                                        TCPClientList[TCPClientID].ProtoType = (uint)Device_ProtoType.ProtoType_ModbusTCP;
                                     }
                                     else
                                     {
-                                        TCPClientList[TCPClientID].ProtoType = 0;
+                                        TCPClientList[TCPClientID].ProtoType = (uint)Device_ProtoType.ProtoType_S7XTCP;
                                     }
 
-                                    TCPClientList[TCPClientID].LocalNetif = tempdata2[25];
-                                    TCPClientList[TCPClientID].Reserved[0] = tempdata2[26];
-                                    TCPClientList[TCPClientID].Reserved[1] = tempdata2[27];
+                                    TCPClientList[TCPClientID].LocalNetif = clientBlock[25];
+                                    TCPClientList[TCPClientID].Reserved[0] = clientBlock[26];
+                                    TCPClientList[TCPClientID].Reserved[1] = clientBlock[27];
 
                                     int j = 0;
                                     int n = 0;
@@ -374,27 +374,27 @@ namespace TorneNia
                                     // Command_Counter.
                                     for (int i = 0; i < 24; i++)
                                     {
-                                        TCPClientList[TCPClientID].CommandList[i].Command_ID = tempdata2[28 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Direction = tempdata2[29 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Transfer_Cnt = tempdata2[30 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Transfer_Type = tempdata2[31 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut = tempdata2[32 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut = (TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut << 8) | tempdata2[33 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_PLCAddr = tempdata2[34 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_DataArea = tempdata2[35 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_DBNo = tempdata2[36 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_DBNo = (TCPClientList[TCPClientID].CommandList[i].Local_DBNo << 8) | tempdata2[37 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset = tempdata2[38 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset = (TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset << 8) | tempdata2[39 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Local_BitOffset = tempdata2[40 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Command_ID = clientBlock[28 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Direction = clientBlock[29 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Transfer_Cnt = clientBlock[30 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Transfer_Type = clientBlock[31 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut = clientBlock[32 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut = (TCPClientList[TCPClientID].CommandList[i].Transfer_TimeOut << 8) | clientBlock[33 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_PLCAddr = clientBlock[34 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_DataArea = clientBlock[35 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_DBNo = clientBlock[36 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_DBNo = (TCPClientList[TCPClientID].CommandList[i].Local_DBNo << 8) | clientBlock[37 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset = clientBlock[38 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset = (TCPClientList[TCPClientID].CommandList[i].Local_ByteOffset << 8) | clientBlock[39 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Local_BitOffset = clientBlock[40 + n];
 
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_PLCAddr = tempdata2[41 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_DataArea = tempdata2[42 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_DBNo = tempdata2[43 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_DBNo = (TCPClientList[TCPClientID].CommandList[i].Remote_DBNo << 8) | tempdata2[44 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset = tempdata2[45 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset = (TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset << 8) | tempdata2[46 + n];
-                                        TCPClientList[TCPClientID].CommandList[i].Remote_BitOffset = tempdata2[47 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_PLCAddr = clientBlock[41 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_DataArea = clientBlock[42 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_DBNo = clientBlock[43 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_DBNo = (TCPClientList[TCPClientID].CommandList[i].Remote_DBNo << 8) | clientBlock[44 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset = clientBlock[45 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset = (TCPClientList[TCPClientID].CommandList[i].Remote_ByteOffset << 8) | clientBlock[46 + n];
+                                        TCPClientList[TCPClientID].CommandList[i].Remote_BitOffset = clientBlock[47 + n];
                                         j++;
                                         n = n + 20;
                                     }
@@ -407,42 +407,42 @@ namespace TorneNia
                             RefershClientFlag = 1;
 
                             //Modbus主站命令读取
-                            byte[] tempdata3 = new byte[1232];
-                            Array.Copy(ParaConfigData, 4788, tempdata3, 0, tempdata3.Length);
-                            if ((tempdata3[0] == 0x00) && (tempdata3[1] == 0xff) && (tempdata3[2] == 0x04) && (tempdata3[3] == 0xD0)
-                                && (tempdata3[4] == 0x53) && (tempdata3[5] == 0x13) && (tempdata3[6] == 0x53))
+                            byte[] masterBlock = new byte[1232];
+                            Array.Copy(ParaConfigData, 4788, masterBlock, 0, masterBlock.Length);
+                            if ((masterBlock[0] == 0x00) && (masterBlock[1] == 0xff) && (masterBlock[2] == 0x04) && (masterBlock[3] == 0xD0)
+                                && (masterBlock[4] == 0x53) && (masterBlock[5] == 0x13) && (masterBlock[6] == 0x53))
                             {
                                 // The count byte is taken as stored. All 72 records are read
                                 // whatever it holds.
-                                MBCommand_Counter = tempdata3[7];
+                                MBCommand_Counter = masterBlock[7];
 
                                 int j = 0;
                                 int n = 0;
                                 for (int i = 0; i < 72; i++)
                                 {
-                                    MBMasterCommandList[i].Command_ID = tempdata3[8 + n];
-                                    MBMasterCommandList[i].Direction = tempdata3[9 + n];
-                                    MBMasterCommandList[i].Transfer_Cnt = tempdata3[10 + n];
-                                    MBMasterCommandList[i].Transfer_Type = tempdata3[11 + n];
-                                    MBMasterCommandList[i].Transfer_TimeOut = tempdata3[12 + n];
-                                    MBMasterCommandList[i].Transfer_TimeOut = (MBMasterCommandList[i].Transfer_TimeOut << 8) | tempdata3[13 + n];
+                                    MBMasterCommandList[i].Command_ID = masterBlock[8 + n];
+                                    MBMasterCommandList[i].Direction = masterBlock[9 + n];
+                                    MBMasterCommandList[i].Transfer_Cnt = masterBlock[10 + n];
+                                    MBMasterCommandList[i].Transfer_Type = masterBlock[11 + n];
+                                    MBMasterCommandList[i].Transfer_TimeOut = masterBlock[12 + n];
+                                    MBMasterCommandList[i].Transfer_TimeOut = (MBMasterCommandList[i].Transfer_TimeOut << 8) | masterBlock[13 + n];
 
-                                    MBMasterCommandList[i].S7_PLCAddr = tempdata3[14 + n];
-                                    MBMasterCommandList[i].S7_DataArea = tempdata3[15 + n];
-                                    MBMasterCommandList[i].S7_DBNo = tempdata3[16 + n];
+                                    MBMasterCommandList[i].S7_PLCAddr = masterBlock[14 + n];
+                                    MBMasterCommandList[i].S7_DataArea = masterBlock[15 + n];
+                                    MBMasterCommandList[i].S7_DBNo = masterBlock[16 + n];
                                     // S7 DB number, byte offset and Modbus offset are two bytes,
                                     // high first.
-                                    MBMasterCommandList[i].S7_DBNo = (MBMasterCommandList[i].S7_DBNo << 8 | tempdata3[17 + n]);
+                                    MBMasterCommandList[i].S7_DBNo = (MBMasterCommandList[i].S7_DBNo << 8 | masterBlock[17 + n]);
 
-                                    MBMasterCommandList[i].S7_ByteOffset = tempdata3[18 + n];
-                                    MBMasterCommandList[i].S7_ByteOffset = (MBMasterCommandList[i].S7_ByteOffset << 8) | tempdata3[19 + n];
-                                    MBMasterCommandList[i].S7_BitOffset = tempdata3[20 + n];
+                                    MBMasterCommandList[i].S7_ByteOffset = masterBlock[18 + n];
+                                    MBMasterCommandList[i].S7_ByteOffset = (MBMasterCommandList[i].S7_ByteOffset << 8) | masterBlock[19 + n];
+                                    MBMasterCommandList[i].S7_BitOffset = masterBlock[20 + n];
 
-                                    MBMasterCommandList[i].MB_StaAddr = tempdata3[21 + n];
-                                    MBMasterCommandList[i].MB_DataArea = tempdata3[22 + n];
+                                    MBMasterCommandList[i].MB_StaAddr = masterBlock[21 + n];
+                                    MBMasterCommandList[i].MB_DataArea = masterBlock[22 + n];
 
-                                    MBMasterCommandList[i].MB_Offset = tempdata3[23 + n];
-                                    MBMasterCommandList[i].MB_Offset = (MBMasterCommandList[i].MB_Offset << 8) | tempdata3[24 + n];
+                                    MBMasterCommandList[i].MB_Offset = masterBlock[23 + n];
+                                    MBMasterCommandList[i].MB_Offset = (MBMasterCommandList[i].MB_Offset << 8) | masterBlock[24 + n];
 
                                     j++;
                                     n = n + 17;
@@ -478,11 +478,11 @@ namespace TorneNia
             {
                 if (saveFileDialog_MBExport.ShowDialog() == DialogResult.OK)
                 {
-                    BinaryWriter inFileClient = new BinaryWriter(new FileStream(saveFileDialog_MBExport.FileName, FileMode.Create));
+                    BinaryWriter fileWriter = new BinaryWriter(new FileStream(saveFileDialog_MBExport.FileName, FileMode.Create));
                     Para_Load_MBMap();
-                    inFileClient.Write(DownParaConfig_ModbusMap_Command, 0, DownParaConfig_ModbusMap_Command.Length);
-                    inFileClient.Flush();
-                    inFileClient.Close();
+                    fileWriter.Write(DownParaConfig_ModbusMap_Command, 0, DownParaConfig_ModbusMap_Command.Length);
+                    fileWriter.Flush();
+                    fileWriter.Close();
 
                     MessageBox.Show("导出Modbus映射表成功！请妥善保存配置文件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -560,19 +560,19 @@ namespace TorneNia
         /// </summary>
         private void toolStripButton_CExport_Click(object sender, EventArgs e)
         {
-            BinaryWriter inFileClient = null;
+            BinaryWriter fileWriter = null;
             try
             {
                 if (saveFileDialog_CExport.ShowDialog() == DialogResult.OK)
                 {
-                    inFileClient = new BinaryWriter(new FileStream(saveFileDialog_CExport.FileName, FileMode.Create));
+                    fileWriter = new BinaryWriter(new FileStream(saveFileDialog_CExport.FileName, FileMode.Create));
                     for (uint k = 0; k < 8; k++)
                     {
                         Para_Load_TCPClient(k);
-                        inFileClient.Write(DownParaConfig_TCPClient_Command, 0, DownParaConfig_TCPClient_Command.Length);
+                        fileWriter.Write(DownParaConfig_TCPClient_Command, 0, DownParaConfig_TCPClient_Command.Length);
                     }
-                    inFileClient.Flush();
-                    inFileClient.Close();
+                    fileWriter.Flush();
+                    fileWriter.Close();
 
                     MessageBox.Show("导出TCP客户端配置成功！请妥善保存配置文件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -583,7 +583,7 @@ namespace TorneNia
             }
             finally
             {
-                if (inFileClient != null) inFileClient.Close();
+                if (fileWriter != null) fileWriter.Close();
             }
         }
 
@@ -640,11 +640,11 @@ namespace TorneNia
 
                                 if (ParaConfigData[24 + (k * 508)] == 0x4D)
                                 {
-                                    TCPClientList[TCPClientID].ProtoType = 1;
+                                    TCPClientList[TCPClientID].ProtoType = (uint)Device_ProtoType.ProtoType_ModbusTCP;
                                 }
                                 else
                                 {
-                                    TCPClientList[TCPClientID].ProtoType = 0;
+                                    TCPClientList[TCPClientID].ProtoType = (uint)Device_ProtoType.ProtoType_S7XTCP;
                                 }
 
                                 TCPClientList[TCPClientID].LocalNetif = ParaConfigData[25 + (k * 508)];
@@ -704,16 +704,16 @@ namespace TorneNia
         /// </summary>
         private void toolStripButton_MBMExport_Click(object sender, EventArgs e)
         {
-            BinaryWriter inFileClient = null;
+            BinaryWriter fileWriter = null;
             try
             {
                 if (saveFileDialog_MBMExport.ShowDialog() == DialogResult.OK)
                 {
-                    inFileClient = new BinaryWriter(new FileStream(saveFileDialog_MBMExport.FileName, FileMode.Create));
+                    fileWriter = new BinaryWriter(new FileStream(saveFileDialog_MBMExport.FileName, FileMode.Create));
                     Para_Load_MBCommand();
-                    inFileClient.Write(DownParaConfig_MBMaster_Command, 0, DownParaConfig_MBMaster_Command.Length);
-                    inFileClient.Flush();
-                    inFileClient.Close();
+                    fileWriter.Write(DownParaConfig_MBMaster_Command, 0, DownParaConfig_MBMaster_Command.Length);
+                    fileWriter.Flush();
+                    fileWriter.Close();
 
                     MessageBox.Show("导出Modbus主站命令表成功！请妥善保存配置文件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -724,7 +724,7 @@ namespace TorneNia
             }
             finally
             {
-                if (inFileClient != null) inFileClient.Close();
+                if (fileWriter != null) fileWriter.Close();
             }
         }
     }
