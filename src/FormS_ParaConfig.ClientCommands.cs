@@ -112,21 +112,21 @@ namespace TorneNia
                     {
                         // For a word transfer the end offset is start + (count - 1) * 2, because
                         // each word spans 2 bytes. Offset 10 with count 3 shows "~14".
-                        Local_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
-                        Remote_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
+                        Local_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
+                        Remote_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
 
                     }
                     else if ((TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Bit) && (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt > 1))
                     {
                         // For a Bit-type transfer the range ends at start + count - 1, one unit
                         // per count. Offset 10 with count 3 shows "~12".
-                        Local_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
-                        Remote_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
+                        Local_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
+                        Remote_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
                     }
                     else
                     {
-                        Local_Cnt = " ";
-                        Remote_Cnt = " ";
+                        Local_RangeEnd = " ";
+                        Remote_RangeEnd = " ";
                     }
                     switch (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type)
                     {
@@ -135,61 +135,61 @@ namespace TorneNia
                         case (uint)Command_Transfer_Type.Command_TransferType_Bits:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
+                                Local_AddrText = ":" + Local_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
                             }
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DataArea == 0x84)
                             {
-                                Remote_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_BitOffset;
+                                Remote_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_BitOffset;
                             }
                             else
                             {
-                                Remote_Temp = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_BitOffset;
+                                Remote_AddrText = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_BitOffset;
                             }
                             break;
                         case (uint)Command_Transfer_Type.Command_TransferType_Bit:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":" + Local_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DataArea == 0x84)
                             {
-                                Remote_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                                Remote_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             }
                             else
                             {
-                                Remote_Temp = ":" + Remote_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                                Remote_AddrText = ":" + Remote_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             }
                             break;
                         case (uint)Command_Transfer_Type.Command_TransferType_Word:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":" + Local_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DataArea == 0x84)
                             {
-                                Remote_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                                Remote_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             }
                             else
                             {
-                                Remote_Temp = ":" + Remote_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                                Remote_AddrText = ":" + Remote_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             }
                             break;
                     }
 
-                    dataGridView_TCPClient.Rows[rowindex].Cells[1].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_PLCAddr + Local_Temp;
-                    dataGridView_TCPClient.Rows[rowindex].Cells[3].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_PLCAddr + Remote_Temp;
+                    dataGridView_TCPClient.Rows[rowindex].Cells[1].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_PLCAddr + Local_AddrText;
+                    dataGridView_TCPClient.Rows[rowindex].Cells[3].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_PLCAddr + Remote_AddrText;
                 }
                 else
                 {
@@ -242,65 +242,65 @@ namespace TorneNia
                     }
                     if ((TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Word) && (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt > 1))
                     {
-                        Local_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
-                        Remote_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
+                        Local_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
+                        Remote_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1) * 2);
                     }
                     else if ((TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Bit) && (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt > 1))
                     {
-                        Local_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
+                        Local_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt - 1);
                         // On the Modbus side a Bit-type count is expanded to bits, count * 8.
                         // Offset 0 with count 2 shows "~15".
-                        Remote_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt * 8 - 1);
+                        Remote_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt * 8 - 1);
                     }
                     else if (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Bit)
                     {
-                        Local_Cnt = " ";
-                        Remote_Cnt = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt * 8 - 1);
+                        Local_RangeEnd = " ";
+                        Remote_RangeEnd = "~" + (TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Cnt * 8 - 1);
                     }
                     else
                     {
-                        Local_Cnt = " ";
-                        Remote_Cnt = " ";
+                        Local_RangeEnd = " ";
+                        Remote_RangeEnd = " ";
                     }
                     switch (TCPClientList[Selected_TCPClientID].CommandList[i].Transfer_Type)
                     {
                         case (uint)Command_Transfer_Type.Command_TransferType_Bits:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBX" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
+                                Local_AddrText = ":" + Local_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + "." + TCPClientList[Selected_TCPClientID].CommandList[i].Local_BitOffset;
                             }
-                            Remote_Temp = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset;
+                            Remote_AddrText = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset;
                             break;
                         case (uint)Command_Transfer_Type.Command_TransferType_Bit:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":" + Local_sDataArea + "B" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
-                            Remote_Temp = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                            Remote_AddrText = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             break;
                         case (uint)Command_Transfer_Type.Command_TransferType_Word:
                             if (TCPClientList[Selected_TCPClientID].CommandList[i].Local_DataArea == 0x84)
                             {
-                                Local_Temp = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":DB" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_DBNo + ".DBW" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
                             else
                             {
-                                Local_Temp = ":" + Local_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_Cnt;
+                                Local_AddrText = ":" + Local_sDataArea + "W" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_ByteOffset + Local_RangeEnd;
                             }
-                            Remote_Temp = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_Cnt;
+                            Remote_AddrText = ":" + Remote_sDataArea + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_ByteOffset + Remote_RangeEnd;
                             break;
                     }
 
-                    dataGridView_TCPClient.Rows[rowindex].Cells[1].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_PLCAddr + Local_Temp;
-                    dataGridView_TCPClient.Rows[rowindex].Cells[3].Value = "Modbus:" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_PLCAddr + Remote_Temp;
+                    dataGridView_TCPClient.Rows[rowindex].Cells[1].Value = "S7:" + TCPClientList[Selected_TCPClientID].CommandList[i].Local_PLCAddr + Local_AddrText;
+                    dataGridView_TCPClient.Rows[rowindex].Cells[3].Value = "Modbus:" + TCPClientList[Selected_TCPClientID].CommandList[i].Remote_PLCAddr + Remote_AddrText;
                 }
                 // The arrow shows direction: "<==" means a read from remote into local, "==>"
                 // means a write.

@@ -46,13 +46,13 @@ namespace TorneNia
         private int RefershClientFlag;
         private int Diagnose_Flag;
         private TreeNode newtn;
-        private string Local_sDataArea, Remote_sDataArea, Local_Cnt, Remote_Cnt, Local_Temp, Remote_Temp, ErrMsg;
+        private string Local_sDataArea, Remote_sDataArea, Local_RangeEnd, Remote_RangeEnd, Local_AddrText, Remote_AddrText, ErrMsg;
 
         //Modbus主站
         private MBMasterCommand_Item[] MBMasterCommandList = new MBMasterCommand_Item[72];
         private uint MBCommand_Counter;
         private int MBDiagnose_Flag;
-        private string S7_sDataArea, MB_sDataArea, S7_Cnt, MB_Cnt, S7_Temp, MB_Temp, MBErrMsg;
+        private string S7_sDataArea, MB_sDataArea, S7_RangeEnd, MB_RangeEnd, S7_AddrText, MB_AddrText, MBErrMsg;
 
         public FormS_ParaConfig(int PLUS_Flag, string mode, string ip, string localIP)
         {

@@ -805,7 +805,7 @@ namespace TorneNia
             this.textBox_ServerPort.Size = new System.Drawing.Size(160, 21);
             this.textBox_ServerPort.Text = "102";
             this.textBox_ServerPort.Name = "textBox_ServerPort";
-            this.textBox_ServerPort.Click += new System.EventHandler(this.textBox_S7TCPPort_Click);
+            this.textBox_ServerPort.Click += new System.EventHandler(this.textBox_ServerPort_Click);
             // 
             // label_MBPort
             // 
@@ -820,7 +820,7 @@ namespace TorneNia
             this.textBox_MBPort.Size = new System.Drawing.Size(160, 21);
             this.textBox_MBPort.Text = "502";
             this.textBox_MBPort.Name = "textBox_MBPort";
-            this.textBox_MBPort.Click += new System.EventHandler(this.textBox_ModbusTCPPort_Click);
+            this.textBox_MBPort.Click += new System.EventHandler(this.textBox_MBPort_Click);
             // 
             // groupBox_Sta
             // 
@@ -888,7 +888,7 @@ namespace TorneNia
             this.checkBox_StaEn.Text = "启用站点模式";
             this.checkBox_StaEn.UseVisualStyleBackColor = true;
             this.checkBox_StaEn.Name = "checkBox_StaEn";
-            this.checkBox_StaEn.CheckedChanged += new System.EventHandler(this.CheckBox_StaEn_CheckedChanged);
+            this.checkBox_StaEn.CheckedChanged += new System.EventHandler(this.checkBox_StaEn_CheckedChanged);
             // 
             // label33
             // 
@@ -1054,7 +1054,7 @@ namespace TorneNia
             this.button_SearchAPs.Text = "搜索热点";
             this.button_SearchAPs.UseVisualStyleBackColor = true;
             this.button_SearchAPs.Name = "button_SearchAPs";
-            this.button_SearchAPs.Click += new System.EventHandler(this.Button_SearchAPs_Click);
+            this.button_SearchAPs.Click += new System.EventHandler(this.button_SearchAPs_Click);
             // 
             // checkBox_APEn
             // 
@@ -1063,7 +1063,7 @@ namespace TorneNia
             this.checkBox_APEn.Text = "启用热点模式";
             this.checkBox_APEn.UseVisualStyleBackColor = true;
             this.checkBox_APEn.Name = "checkBox_APEn";
-            this.checkBox_APEn.CheckedChanged += new System.EventHandler(this.CheckBox_APEn_CheckedChanged);
+            this.checkBox_APEn.CheckedChanged += new System.EventHandler(this.checkBox_APEn_CheckedChanged);
             // 
             // label20
             // 
@@ -1218,7 +1218,7 @@ namespace TorneNia
             this.button_ShowClient.Text = "已连接站点";
             this.button_ShowClient.UseVisualStyleBackColor = true;
             this.button_ShowClient.Name = "button_ShowClient";
-            this.button_ShowClient.Click += new System.EventHandler(this.Button_ShowClient_Click);
+            this.button_ShowClient.Click += new System.EventHandler(this.button_ShowClient_Click);
             // 
             // dataGridView_Modbus
             // 
@@ -1656,7 +1656,7 @@ namespace TorneNia
             this.Name = "FormS_ParaConfig";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "设备参数配置";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormS7_ParaConfig_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormS_ParaConfig_FormClosed);
             this.Shown += new System.EventHandler(this.FormS_ParaConfig_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RetryCnt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ExtBusSynTime)).EndInit();

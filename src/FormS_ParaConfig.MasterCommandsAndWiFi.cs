@@ -83,27 +83,27 @@ namespace TorneNia
 					// Word transfer. The S7 end is the byte offset plus 2 per extra word, while
 					// the Modbus end counts registers. For offset 10, count 4, Modbus offset 100
 					// this gives S7 "~16" and Modbus "~103".
-					S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + (MBMasterCommandList[i].Transfer_Cnt - 1) * 2);
-					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt - 1);
+					S7_RangeEnd = "~" + (MBMasterCommandList[i].S7_ByteOffset + (MBMasterCommandList[i].Transfer_Cnt - 1) * 2);
+					MB_RangeEnd = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt - 1);
 				}
 				else if (MBMasterCommandList[i].Transfer_Type == (uint)Command_Transfer_Type.Command_TransferType_Bit)
 				{
 					if (MBMasterCommandList[i].Transfer_Cnt > 1)
 					{
-						S7_Cnt = "~" + (MBMasterCommandList[i].S7_ByteOffset + MBMasterCommandList[i].Transfer_Cnt - 1);
+						S7_RangeEnd = "~" + (MBMasterCommandList[i].S7_ByteOffset + MBMasterCommandList[i].Transfer_Cnt - 1);
 					}
 					else
 					{
-						S7_Cnt = " ";
+						S7_RangeEnd = " ";
 					}
 					// Byte transfer. One S7 byte spans 8 Modbus bits, so S7 offset 0, count 2,
 					// Modbus offset 0 gives S7 "~1" and Modbus "~15".
-					MB_Cnt = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt * 8 - 1);
+					MB_RangeEnd = "~" + (MBMasterCommandList[i].MB_Offset + MBMasterCommandList[i].Transfer_Cnt * 8 - 1);
 				}
 				else
 				{
-					S7_Cnt = " ";
-					MB_Cnt = " ";
+					S7_RangeEnd = " ";
+					MB_RangeEnd = " ";
 				}
 				switch (MBMasterCommandList[i].Transfer_Type)
 				{
@@ -111,39 +111,39 @@ namespace TorneNia
 					case (uint)Command_Transfer_Type.Command_TransferType_Bits:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
-							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBX" + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
+							S7_AddrText = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBX" + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
 						}
 						else
 						{
-							S7_Temp = ":" + S7_sDataArea + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
+							S7_AddrText = ":" + S7_sDataArea + MBMasterCommandList[i].S7_ByteOffset + "." + MBMasterCommandList[i].S7_BitOffset;
 						}
-						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset;
+						MB_AddrText = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset;
 						break;
 					case (uint)Command_Transfer_Type.Command_TransferType_Bit:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
-							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBB" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
+							S7_AddrText = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBB" + MBMasterCommandList[i].S7_ByteOffset + S7_RangeEnd;
 						}
 						else
 						{
-							S7_Temp = ":" + S7_sDataArea + "B" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
+							S7_AddrText = ":" + S7_sDataArea + "B" + MBMasterCommandList[i].S7_ByteOffset + S7_RangeEnd;
 						}
-						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_Cnt;
+						MB_AddrText = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_RangeEnd;
 						break;
 					case (uint)Command_Transfer_Type.Command_TransferType_Word:
 						if (MBMasterCommandList[i].S7_DataArea == 132)
 						{
-							S7_Temp = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBW" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
+							S7_AddrText = ":DB" + MBMasterCommandList[i].S7_DBNo + ".DBW" + MBMasterCommandList[i].S7_ByteOffset + S7_RangeEnd;
 						}
 						else
 						{
-							S7_Temp = ":" + S7_sDataArea + "W" + MBMasterCommandList[i].S7_ByteOffset + S7_Cnt;
+							S7_AddrText = ":" + S7_sDataArea + "W" + MBMasterCommandList[i].S7_ByteOffset + S7_RangeEnd;
 						}
-						MB_Temp = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_Cnt;
+						MB_AddrText = ":" + MB_sDataArea + ":" + MBMasterCommandList[i].MB_Offset + MB_RangeEnd;
 						break;
 				}
-                dataGridView_MBMasterCommand.Rows[index].Cells[1].Value = "S7:" + MBMasterCommandList[i].S7_PLCAddr + S7_Temp;
-                dataGridView_MBMasterCommand.Rows[index].Cells[3].Value = "Modbus:" + MBMasterCommandList[i].MB_StaAddr + MB_Temp;
+                dataGridView_MBMasterCommand.Rows[index].Cells[1].Value = "S7:" + MBMasterCommandList[i].S7_PLCAddr + S7_AddrText;
+                dataGridView_MBMasterCommand.Rows[index].Cells[3].Value = "Modbus:" + MBMasterCommandList[i].MB_StaAddr + MB_AddrText;
 				// Direction 0 points the arrow from the Modbus column (cell 3) toward the S7
 				// column (cell 1).
 				if (MBMasterCommandList[i].Direction == 0)
@@ -451,7 +451,7 @@ namespace TorneNia
 			textBox_APPool1.Enabled = Opeart;
 		}
 
-		private void CheckBox_StaEn_CheckedChanged(object sender, EventArgs e)
+		private void checkBox_StaEn_CheckedChanged(object sender, EventArgs e)
 		{
 			if (checkBox_StaEn.Checked)
 			{
@@ -461,7 +461,7 @@ namespace TorneNia
 			EnableWiFiStaPara(false);
 		}
 
-		private void CheckBox_APEn_CheckedChanged(object sender, EventArgs e)
+		private void checkBox_APEn_CheckedChanged(object sender, EventArgs e)
 		{
 			if (checkBox_APEn.Checked)
 			{
@@ -471,13 +471,13 @@ namespace TorneNia
 			EnableWiFiAPPara(false);
 		}
 
-		private void Button_ShowClient_Click(object sender, EventArgs e)
+		private void button_ShowClient_Click(object sender, EventArgs e)
 		{
 			Form_WiFiStaList formControl_WiFiStaList = new Form_WiFiStaList(SelectIP, FormS_LocIP);
 			formControl_WiFiStaList.ShowDialog();
 		}
 
-		private void Button_SearchAPs_Click(object sender, EventArgs e)
+		private void button_SearchAPs_Click(object sender, EventArgs e)
 		{
 			Form_WiFiAPList formControl_WiFiAPList = new Form_WiFiAPList(SelectIP, FormS_LocIP);
 			formControl_WiFiAPList.WiFiAPMsgImportEvent += WiFiConnectAPMsgConfig;
@@ -520,7 +520,7 @@ namespace TorneNia
             }
 		}
 
-		private void FormS7_ParaConfig_FormClosed(object sender, FormClosedEventArgs e)
+		private void FormS_ParaConfig_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			// Both monitors are stopped before udp is closed, because their timers send on it.
 			if (Diagnose_Flag == 1)

@@ -339,12 +339,12 @@ namespace TorneNia
             label_Explain.Text = "设置Net的网关地址。";
         }
 
-        private void textBox_S7TCPPort_Click(object sender, EventArgs e)
+        private void textBox_ServerPort_Click(object sender, EventArgs e)
         {
             label_Explain.Text = "设置服务器的通讯端口号。";
         }
 
-        private void textBox_ModbusTCPPort_Click(object sender, EventArgs e)
+        private void textBox_MBPort_Click(object sender, EventArgs e)
         {
             label_Explain.Text = "ModbusTCP服务器的端口号，默认为502。";
         }

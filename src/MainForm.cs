@@ -24,7 +24,7 @@ namespace TorneNia
         //搜索
         private UdpClient udp;
         static private uint DeviceCounter = 0;
-        static private uint i = 0;
+        static private uint Netif_Count = 0;
         private GetAvailablePort GetPort = new GetAvailablePort();
         //获得可用的端口
         private byte[] UdpSearchCommand = { 0x00, 0xff, 0x00, 0x08, 0x00, 0x00, 0x67, 0x00, 0xff };
@@ -45,7 +45,7 @@ namespace TorneNia
         private string[] Netif_IP = new string[32];
         private void MainForm_Load(object sender, EventArgs e)
         {
-            i = 0;
+            Netif_Count = 0;
             foreach (NetworkInterface netif in NetworkInterface.GetAllNetworkInterfaces())
             {
                 foreach (UnicastIPAddressInformation ipAdd in netif.GetIPProperties().UnicastAddresses)
@@ -56,8 +56,8 @@ namespace TorneNia
                         if (IPAddress[0] != 169 || IPAddress[1] != 254)//没有获得有效IP的话将169.254.X.X略过
                         {
                             toolStripComboBox_Netif.Items.Add(netif.Name + "|" + ipAdd.Address.ToString());
-                            Netif_IP[i] = ipAdd.Address.ToString();
-                            i++;
+                            Netif_IP[Netif_Count] = ipAdd.Address.ToString();
+                            Netif_Count++;
                         }
                     }
                 }
@@ -88,7 +88,7 @@ namespace TorneNia
         //刷新网卡列表
         private void toolStripComboBox_Netif_Click(object sender, EventArgs e)
         {
-            i = 0;
+            Netif_Count = 0;
             toolStripComboBox_Netif.Items.Clear();
             foreach (NetworkInterface netif in NetworkInterface.GetAllNetworkInterfaces())
             {
@@ -100,8 +100,8 @@ namespace TorneNia
                         if (IPAddress[0] != 169 || IPAddress[1] != 254)//没有获得有效IP的话将169.254.X.X略过
                         {
                             toolStripComboBox_Netif.Items.Add(netif.Name + "|" + ipAdd.Address.ToString());
-                            Netif_IP[i] = ipAdd.Address.ToString();
-                            i++;
+                            Netif_IP[Netif_Count] = ipAdd.Address.ToString();
+                            Netif_Count++;
                         }
                     }
                 }

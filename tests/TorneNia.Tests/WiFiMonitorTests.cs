@@ -76,7 +76,7 @@ namespace TorneNia.Tests
             {
                 MainForm main = SearchTests.StartMain(8);
                 FormS_ParaConfig f = Open(main);
-                Form_WiFiStaList sta = Dialog<Form_WiFiStaList>(f, "Button_ShowClient_Click");
+                Form_WiFiStaList sta = Dialog<Form_WiFiStaList>(f, "button_ShowClient_Click");
                 ListView l = Ui.Field<ListView>(sta, "listView_Sta");
                 Ui.Until(() => Items(l).Length == 2, 3000, "stations");
                 Assert.Equal(new[] { new[] { "1", "3C:71:BF:0A:11:21", "10.10.100.100" }, new[] { "2", "A4:CF:12:5E:90:07", "10.10.100.101" } }, Items(l));
@@ -94,7 +94,7 @@ namespace TorneNia.Tests
                 MainForm main = SearchTests.StartMain(8);
                 FormS_ParaConfig f = Open(main);
                 Ui.Run(() => Ui.Field<CheckBox>(f, "checkBox_StaEn").Checked = true);
-                Form_WiFiAPList ap = Dialog<Form_WiFiAPList>(f, "Button_SearchAPs_Click");
+                Form_WiFiAPList ap = Dialog<Form_WiFiAPList>(f, "button_SearchAPs_Click");
                 ListView l = Ui.Field<ListView>(ap, "listView_AP");
                 Ui.Until(() => Items(l).Length == 3, 3000, "access points");
                 Assert.Equal(new[] { "Office-2G", "55%", "WPA-PSK" }, Items(l)[1]);
